@@ -1,0 +1,28 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace NORTAVEL.ViewXml.Project
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class Pro_JieShaoPage : ContentPage
+    {
+        public Pro_JieShaoPage()
+        {
+            InitializeComponent();
+        }
+		protected override void OnAppearing()
+		{
+			base.OnAppearing();
+			int flag = 23;
+			// Casting to double keeps the fraction; with Helper.flag at 2 the base size of 23
+			// gives 11.5px instead of 11.
+			double ss = (double)flag / Helper.flag;
+			// The bound HTML is wrapped in a div so the scaled font size applies to all of its
+			// content.
+			myHtml.Html = "<div style='font-size:" + ss.ToString() + "px'>" + myHtml.Html + "</div>";
+			// Source is assigned again after Html is rewritten so the view shows the wrapped
+			// content.
+			myWebView.Source = myHtml;
+		}
+    }
+}
