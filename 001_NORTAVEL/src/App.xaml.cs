@@ -16,6 +16,8 @@ using Xamarin.Forms.Xaml;
 using Application = Xamarin.Forms.Application;
 using Device = Xamarin.Forms.Device;
 
+[assembly: XamlCompilation(XamlCompilationOptions.Compile)]
+
 namespace NORTAVEL
 {
     public partial class App : Application

@@ -31,13 +31,13 @@ namespace NORTAVEL.Data
         }
 
         //保存用户登录信息凭证
-        public Task<int> SaveUserLoginAsync(List<UserLoginModel> user)
+        public async Task<int> SaveUserLoginAsync(List<UserLoginModel> user)
         {
            
-            _database.DeleteAllAsync<UserLoginModel>();
+            await _database.DeleteAllAsync<UserLoginModel>();
             // With true, the whole batch runs in one transaction, so one failing row leaves none
             // of the list inserted.
-            return _database.InsertAllAsync(user, true);
+            return await _database.InsertAllAsync(user, true);
         }
 
         //删除用户登录凭证
@@ -121,10 +121,10 @@ namespace NORTAVEL.Data
             }
         }
 
-        public Task<int> SaveNewsAllAsync(List<NewModel> note)
+        public async Task<int> SaveNewsAllAsync(List<NewModel> note)
         {
-            _database.DeleteAllAsync<NewModel>();
-            return _database.InsertAllAsync(note, true);
+            await _database.DeleteAllAsync<NewModel>();
+            return await _database.InsertAllAsync(note, true);
         }
 
         public Task<int> InsertAllAsync(List<NewModel> note)
@@ -144,10 +144,10 @@ namespace NORTAVEL.Data
             return _database.DeleteAllAsync<NewModel>();
         }
 
-        public Task<int> SaveTableAllAsync<T>(List<T> t)
+        public async Task<int> SaveTableAllAsync<T>(List<T> t)
         {
-            _database.DeleteAllAsync<T>();
-            return _database.InsertAllAsync(t, true);
+            await _database.DeleteAllAsync<T>();
+            return await _database.InsertAllAsync(t, true);
         }
 
         public Task<List<QAModel>> GetQaAsync()

@@ -23,7 +23,7 @@ namespace NORTAVEL.ViewModel
     /// Drives the login popup: validates phone and code, calls the login endpoint, then binds the
     /// push alias, saves a local login record, closes popups and routes by SuccessPush.
     /// </summary>
-    class LoginViewModel : NotifyPropertyChanged //属性改变事件通知界面更新
+    class LoginViewModel : ViewModelBase //属性改变事件通知界面更新
     {
 
         private readonly IValidator _validator;

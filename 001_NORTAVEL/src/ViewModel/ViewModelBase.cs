@@ -17,5 +17,13 @@ namespace NORTAVEL.ViewModel
                 handler(this, new PropertyChangedEventArgs(propertyName));
             }
         }
+
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (Equals(field, value)) return false;
+            field = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
     }
 }

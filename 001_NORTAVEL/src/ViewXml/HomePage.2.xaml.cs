@@ -11,18 +11,6 @@ namespace NORTAVEL.ViewXml
     public partial class HomePage : ContentPage
     {
 
-        protected override async void OnAppearing()
-        {
-            base.OnAppearing();
-            // The alert is awaited on each pass, so the check runs again only after the user
-            // dismisses it. The loop keeps warning until the network access is Internet, and
-            // anything after base.OnAppearing waits for that.
-            while(Connectivity.NetworkAccess != NetworkAccess.Internet)
-            {
-                await DisplayAlert("网络提醒", "网络状态不好，请检查网络！", "确定");
-            }
-        }
-
         private DataTemplate CreateBannerTemplate()
         {
             return new DataTemplate(() =>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Security.Policy;
 using System.Threading.Tasks;
 using NORTAVEL.FormsLibrary;
 using NORTAVEL.Model;
@@ -207,6 +206,13 @@ namespace NORTAVEL.ViewXml
         protected override async void OnAppearing()
         {
             base.OnAppearing();
+            // The alert is awaited on each pass, so the check runs again only after the user
+            // dismisses it. The loop keeps warning until the network access is Internet, and
+            // anything after base.OnAppearing waits for that.
+            while(Connectivity.NetworkAccess != NetworkAccess.Internet)
+            {
+                await DisplayAlert("网络提醒", "网络状态不好，请检查网络！", "确定");
+            }
             ListView gnewslist = Hnewslist;
             List<NewModel> gnewsModel = await App.Database.GetNewsAsync(10, 0);
             gnewslist.ItemsSource = gnewsModel;

@@ -43,7 +43,7 @@ namespace NORTAVEL.ViewXml.My
                 return;
             }
             string Url = MyApiHelper.getCards + "?phone=" + userinfo[0].phone;
-            HttpClientModel httpClient = SendHttp.Get(Url, null, null);
+            AppReturnModel httpClient = SendHttp.Get(Url, null, null);
             List<CardModel> card = JsonConvert.DeserializeObject<List<CardModel>>(httpClient.Body.ToString());
             cardList = card;
             Cardlist.ItemsSource = card;
@@ -62,11 +62,11 @@ namespace NORTAVEL.ViewXml.My
         {
             // Every usable voucher's button opens the same page; which voucher was tapped is not
             // passed on.
-            await Navigation.PushAsync(new ViewXml.My.ProjectPage());
+            await Navigation.PushAsync(new ViewXml.ProjectPage());
         }
         private async void Button_Clicked_fx(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new ViewXml.My.SharePage());
+            await Navigation.PushAsync(new ViewXml.SharePage());
         }
     }
 }

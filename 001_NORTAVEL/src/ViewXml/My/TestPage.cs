@@ -1,7 +1,4 @@
 using NORTAVEL.Model;
-using NORTAVEL.Pupups;
-using NORTAVEL.Service;
-using NORTAVEL.Service.private_letter;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

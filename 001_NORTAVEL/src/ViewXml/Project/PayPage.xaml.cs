@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NORTAVEL.FormsLibrary;
 using NORTAVEL.ViewXml.My;
-using NORTAVEL.ViewXml.ProjectView;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -36,7 +36,7 @@ namespace NORTAVEL.ViewXml.Project
         {
             if (e.SelectedItem != null)
             {
-                await Navigation.PushAsync(new ViewXml.Project.NewDetailPage { BindingContext = e.SelectedItem as NORTAVEL.Model.NewModel });
+                await Navigation.PushAsync(new ViewXml.NewDetailPage { BindingContext = e.SelectedItem as NORTAVEL.Model.NewModel });
             }
         }
 

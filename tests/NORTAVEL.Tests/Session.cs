@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Extensions.DependencyInjection;
+using NORTAVEL;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace NORTAVEL.Tests
+{
+    // The backend stand-in on a free loopback port, and phones that run the app against it with fresh data.
+    public static class Session
+    {
+        static readonly Lazy<Microsoft.AspNetCore.Builder.WebApplication> server = new Lazy<Microsoft.AspNetCore.Builder.WebApplication>(() =>
+        {
+            var app = ApiServer.Api.Start();
+            Environment.SetEnvironmentVariable("NORTAVEL_API", app.Urls.First());
+            return app;
+        });
+
+        public static ApiServer.Store Store => server.Value.Services.GetRequiredService<ApiServer.Store>();
+
+        // A phone with a fresh data folder (a first start) unless dataDir is given again.
+        public static Phone.Phone Start(string dataDir = null, bool offline = false, string platform = "Android")
+        {
+            _ = server.Value;
+            dataDir = dataDir ?? Directory.CreateTempSubdirectory("phone").FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDir);
+            typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            App.Paras = null;
+            var phone = new Phone.Phone(platform, offline);
+            phone.Start();
+            phone.Screen();
+            return phone;
+        }
+
+        public static string DataDir => Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+
+        // Waits for the app's background sync to store the backend's news.
+        public static void Synced(this Phone.Phone phone) =>
+            Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == Store.news.Count, TimeSpan.FromSeconds(10)));
+    }
+}
