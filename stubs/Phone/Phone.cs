@@ -88,10 +88,18 @@ namespace Phone
             return stack.Count > 1 ? stack[stack.Count - 2] : null;
         }
 
+        // The page's renderer is attached (alerts wait for it), then it appears on the screen.
         void Appear(Page page)
         {
+            Attach(page);
             page.SendAppearing();
             page.Layout(new Rectangle(0, 0, Width, Height));
+        }
+
+        static void Attach(Page page)
+        {
+            page.IsPlatformEnabled = true;
+            foreach (var child in ((IElementController)page).LogicalChildren.OfType<Page>()) Attach(child);
         }
 
         public void Settle() => Platform.Loop(200);

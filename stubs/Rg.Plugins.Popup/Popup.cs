@@ -55,7 +55,8 @@ namespace Rg.Plugins.Popup.Pages
 
         internal async Task Show()
         {
-            Parent = Application.Current;
+            Parent = Application.Current?.MainPage;
+            IsPlatformEnabled = true;
             OnAppearingAnimationBegin();
             await OnAppearingAnimationBeginAsync();
             SendAppearing();

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using NORTAVEL;
+using NORTAVEL.Model;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,6 +35,23 @@ namespace NORTAVEL.Tests
             var phone = new Phone.Phone(platform, offline);
             phone.Start();
             phone.Screen();
+            return phone;
+        }
+
+        // A later start (tutorial seen, privacy accepted) with the news synced, logged in as login where given.
+        public static Phone.Phone Home(string login = null)
+        {
+            var dir = Directory.CreateTempSubdirectory("phone").FullName;
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "1");
+            File.WriteAllText(Path.Combine(dir, "yinsi.txt"), "1");
+            if (login != null)
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+                typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                App.Database.SaveUserLoginAsync(new List<UserLoginModel> { new UserLoginModel { phone = login, datetime = DateTime.Now } }).Wait();
+            }
+            var phone = Start(dir);
+            phone.Synced();
             return phone;
         }
 

@@ -125,6 +125,9 @@ namespace NORTAVEL.Code
                             image2
                         },
                         Orientation=StackOrientation.Horizontal};
+                    image.Clicked += ImgButton_Clicked_News_Detail;
+                    image1.Clicked += ImgButton_Clicked_News_Detail;
+                    image2.Clicked += ImgButton_Clicked_News_Detail;
                     TapGestureRecognizer tapGestureRecognizer = new TapGestureRecognizer();
                     tapGestureRecognizer.SetBinding(TapGestureRecognizer.CommandProperty, "TapCommand");
                     tapGestureRecognizer.CommandParameter = r;
@@ -178,7 +181,16 @@ namespace NORTAVEL.Code
                     tapGestureRecognizer.CommandParameter = r;
                     title.GestureRecognizers.Add(tapGestureRecognizer);
                     neirong.GestureRecognizers.Add(tapGestureRecognizer);
-                    stackLayout.Children.Add(l);
+                    image.Clicked += ImgButton_Clicked_News_Detail;
+                    var frame = new Frame
+                    {
+                        CornerRadius = 10f,
+                        Padding = 8,
+                        Margin = new Thickness(12, 2, 12, 12),
+                        HasShadow = true,
+                        Content = layout
+                    };
+                    stackLayout.Children.Add(frame);
                 }
             }
             

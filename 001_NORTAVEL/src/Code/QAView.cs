@@ -86,6 +86,7 @@ namespace NORTAVEL.Code
                      VerticalOptions = LayoutOptions.Center,
                      CommandParameter = item.id
                 };
+                btn_qa.Clicked += qalist_ItemSelected;
 
 
                 //问答标题

@@ -123,8 +123,10 @@ namespace NORTAVEL.Data
 
         public async Task<int> SaveNewsAllAsync(List<NewModel> note)
         {
-            await _database.DeleteAllAsync<NewModel>();
-            return await _database.InsertAllAsync(note, true);
+            // 删除和插入在同一事务中完成，同步期间读新闻的页面不会读到空表
+            int count = 0;
+            await _database.RunInTransactionAsync(db => { db.DeleteAll<NewModel>(); count = db.InsertAll(note, false); });
+            return count;
         }
 
         public Task<int> InsertAllAsync(List<NewModel> note)

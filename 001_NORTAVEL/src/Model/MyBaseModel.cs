@@ -55,6 +55,8 @@ namespace NORTAVEL.Model
 
         public MyBaseModel() { }
 
+        // 本地新闻表按 id 更新和删除
+        [SQLite.PrimaryKey]
         public int id { get; set; }
         public int flag { get; set; }
         /// <summary>

@@ -71,13 +71,14 @@ namespace NORTAVEL.ViewModel
             set
             {
                 SetProperty(ref vcode, value);
+                ((Command)LoginCommand).ChangeCanExecute();
             }
         }
 
 
 
         ICommand loginCommand;
-        public ICommand LoginCommand => loginCommand ?? (loginCommand = new Command(ExecuteLoginCommand));
+        public ICommand LoginCommand => loginCommand ?? (loginCommand = new Command(ExecuteLoginCommand, o => vcode?.Length == 6));//验证码 6 位才可登录
         private string validateMsg;
         public string ValidateMsg
         {

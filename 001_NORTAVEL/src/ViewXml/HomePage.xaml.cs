@@ -29,6 +29,9 @@ namespace NORTAVEL.ViewXml
         public HomePage()
         {
             InitializeComponent();
+            // 轮播图和行情资讯的模板在代码中建立
+            carouselView.ItemTemplate = CreateBannerTemplate();
+            Hnewslist.ItemTemplate = CreateNewsTemplate();
 
             var ch_url = MyApiHelper.getVersion;
             if (Device.RuntimePlatform == "iOS")
@@ -354,7 +357,7 @@ namespace NORTAVEL.ViewXml
             myUserModel = userlist;
             if (userlist == null || userlist.Count == 0)
             {
-                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, Navigation, "qt"));
+                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, Navigation, "qt2"));
                 return;
             }
             await this.Navigation.PushAsync(new ConfirmationPage(26));

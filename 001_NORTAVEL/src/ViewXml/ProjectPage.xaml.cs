@@ -57,7 +57,7 @@ namespace NORTAVEL.ViewXml
             List<UserLoginModel> lst = await App.Database.GetUserLogin();
             if (lst == null || lst.Count == 0)
             {
-                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, this.Navigation, "project_detail"));
+                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, this.Navigation, "project_detail25"));
                 return;
             }
             await Navigation.PushAsync(new ProjectDetailPage(25));
@@ -67,7 +67,7 @@ namespace NORTAVEL.ViewXml
             List<UserLoginModel> lst = await App.Database.GetUserLogin();
             if (lst == null || lst.Count == 0)
             {
-                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, this.Navigation, "project_detail"));
+                await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, this.Navigation, "project_detail26"));
                 return;
             }
             await Navigation.PushAsync(new ProjectDetailPage(26));

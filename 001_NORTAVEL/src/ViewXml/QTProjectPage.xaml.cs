@@ -59,7 +59,7 @@ namespace NORTAVEL.ViewXml
             if (list == null || list.Count == 0)
             {
                 await PopupNavigation.Instance.PushAsync(
-                    new LoginOnePage(this, this.Navigation, "project_detail"), true);
+                    new LoginOnePage(this, this.Navigation, "project_detail25"), true);
                 return;
             }
             await this.Navigation.PushAsync(new ProjectDetailPage(25));
@@ -82,7 +82,7 @@ namespace NORTAVEL.ViewXml
                 // The tag string passed to the login popup differs per button ("project_detail",
                 // "qt", "qt2"), so keep each handler's tag when copying one.
                 await PopupNavigation.Instance.PushAsync(
-                    new LoginOnePage(this, this.Navigation, "project_detail"), true);
+                    new LoginOnePage(this, this.Navigation, "project_detail26"), true);
                 return;
             }
             await this.Navigation.PushAsync(new ProjectDetailPage(26));

@@ -143,7 +143,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
             await Task.Run(async () =>
             {
 
-                while (djs > 0)
+                while (djs > 0 && b)
                 {
                     await Task.Delay(1000);
                     if (DaoJiShiLable.Text != "0" && b)
@@ -158,6 +158,13 @@ namespace NORTAVEL.ViewXml.PoPubPageView
 
                     }
                 }
+            });
+            //倒计时结束，可重新获取验证码
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                DaoJiShiLable.Text = "60";
+                GetCodeButton.IsVisible = true;
+                DaoJiShiLable.IsVisible = false;
             });
         }
         /// <summary>
@@ -208,7 +215,8 @@ namespace NORTAVEL.ViewXml.PoPubPageView
             }
             else
             {
-                await DisplayAlert("错误提示", r.Body.ToString(), "确定");
+                //SendPhone 在后台线程，提示回到主线程
+                await Device.InvokeOnMainThreadAsync(() => DisplayAlert("错误提示", r.Body.ToString(), "确定"));
                 return;
             }           
         }

@@ -133,7 +133,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 
 		static Delegate cb_PackageCrashDatas_x1;
 #pragma warning disable 0169
-		static Delegate _RetrieveModel_Connector ()
+		static Delegate _PackageCrashDatas_Connector ()
 		{
 			if (cb_PackageCrashDatas_x1 == null)
 				cb_PackageCrashDatas_x1 = JNINativeWrapper.CreateDelegate ((_JniMarshal_StringStringStringStringStringStringStringStringStringStringStringArrayBMapZZ_CrashDetailBean) n_PackageCrashDatas_x1);
@@ -174,10 +174,10 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		}
 
 		/// <summary>
-		/// The byte array arrives already marshalled as a managed array, unlike the other reference
-		/// parameters, which arrive as raw handles.
+		/// The byte array arrives as a raw handle like the other reference parameters, and is copied
+		/// into a managed array here.
 		/// </summary>
-		static IntPtr n_PackageCrashDatas_x1 (IntPtr jnienv, IntPtr native__this, IntPtr native_str, IntPtr native_str2, long j, IntPtr native_str3, IntPtr native_str4, IntPtr native_str5, IntPtr native_str6, IntPtr native_str7, IntPtr native_str8, IntPtr native_str9, IntPtr native_str10, IntPtr native_str11, byte[] bArr, IntPtr native_map, bool z, bool z2)
+		static IntPtr n_PackageCrashDatas_x1 (IntPtr jnienv, IntPtr native__this, IntPtr native_str, IntPtr native_str2, long j, IntPtr native_str3, IntPtr native_str4, IntPtr native_str5, IntPtr native_str6, IntPtr native_str7, IntPtr native_str8, IntPtr native_str9, IntPtr native_str10, IntPtr native_str11, IntPtr native_bArr, IntPtr native_map, bool z, bool z2)
 		{
 			global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var str = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str, JniHandleOwnership.DoNotTransfer));
@@ -194,6 +194,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 			// The map is wrapped without taking ownership because the handle is a local reference
 			// owned by the Java caller for the length of this callback.
 			var map = global::Java.Lang.Object.GetObject<global::Java.Util.IMap> (native_map, JniHandleOwnership.DoNotTransfer);
+			var bArr = (byte[]) JNIEnv.GetArray (native_bArr, JniHandleOwnership.DoNotTransfer, typeof (byte));
 			var __ret = __this.PackageCrashDatas (str, str2, j, str3, str4, str5, str6, str7, str8, str9, str10, str11, bArr, map, z, z2);
 			// The managed result must be turned into a fresh local reference because JNI expects
 			// the callee to return a reference that the caller then owns.

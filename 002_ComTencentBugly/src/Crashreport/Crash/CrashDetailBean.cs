@@ -1,0 +1,42 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Tencent.Bugly.Crashreport.Crash {
+	[global::Android.Runtime.Register ("com/tencent/bugly/crashreport/crash/CrashDetailBean", DoNotGenerateAcw=true)]
+	public class CrashDetailBean : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/tencent/bugly/crashreport/crash/CrashDetailBean", typeof (CrashDetailBean));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected CrashDetailBean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[Register (".ctor", "()V", "")]
+		public unsafe CrashDetailBean () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			const string __id = "()V";
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				return;
+			try {
+				var __o = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), null);
+				SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
+			} finally {
+			}
+		}
+	}
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using NORTAVEL.Model;
+using Xamarin.Essentials;
+using Xunit;
+
+namespace NORTAVEL.Tests
+{
+    public class NewsTests
+    {
+        static readonly TimeSpan Ten = TimeSpan.FromSeconds(10);
+
+        // A start whose local store was filled by an earlier start, as the home page's lists expect.
+        static Phone.Phone Stored()
+        {
+            using (Session.Home()) { }
+            var phone = Session.Start(Session.DataDir);
+            phone.Execute("wait 1");
+            return phone;
+        }
+
+        static string Console(Action action)
+        {
+            var output = new StringWriter();
+            var previous = System.Console.Out;
+            System.Console.SetOut(output);
+            try { action(); } finally { System.Console.SetOut(previous); }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void SyncTakesTheMainSubsetFirstThenEverythingThenOnlyTheGapByCount()
+        {
+            var store = Session.Store;
+            using (var phone = Session.Start())
+                Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == store.GetNews(1, null, null).Count
+                    && App.Database.GetQaAsync().Result.Count == store.qa.Count, Ten));
+            var dir = Session.DataDir;
+            using (var phone = Session.Start(dir)) phone.Synced();
+
+            App.Database.InsertAllAsync(Enumerable.Range(1, 150 - store.news.Count).Select(i => new NewModel { id = 80000 + i }).ToList()).Wait();
+            var added = Enumerable.Range(1, 135).Select(i => new ApiServer.News { id = 90000 + i, title = "新闻" + i, create_date = "2024-01-01T00:00:00" }).ToList();
+            store.news.AddRange(added);
+            try
+            {
+                using var phone = Session.Start(dir);
+                Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == 150 + 10, Ten));
+                Assert.NotNull(App.Database.GetNewsAsync(90135).Result);
+                Assert.Null(App.Database.GetNewsAsync(90125).Result);
+            }
+            finally { store.news.RemoveAll(added.Contains); }
+        }
+
+        [Fact]
+        public void HomePageMenusBannerListsAndDeepLinkOpenTheirPages()
+        {
+            using var phone = Stored();
+            foreach (var (button, title) in new[] { ("gywm", "星河资本简介"), ("jxzx", "精选资讯"), ("cgal", "成功案例"), ("qtxm", "抢投项目"),
+                ("tzmj", "投资秘籍"), ("aqbz", "安全保障"), ("tzlc", "投资流程"), ("banner_1.jpeg", "星河资本天使投资说明") })
+            {
+                Assert.Contains("== " + title + " ==", phone.Execute("tap " + button));
+                phone.Execute("back");
+            }
+            Assert.Contains("登录", phone.Execute("tap grzx"));
+            phone.Execute("back");
+
+            var sideImage = Session.Store.news.First(n => n.app_buju == 2 && n.is_shouye == 1);
+            Assert.Contains(sideImage.title, phone.Screen());
+            Assert.Contains("== 问答详细 ==", phone.Execute("tap 问答"));
+            phone.Execute("back");
+            var row = App.Database.GetNewsAsync(10, 0).Result[0];
+            Assert.Contains("== " + row.title + " ==", phone.Execute("tap 第1行"));
+            phone.Execute("back");
+
+            Assert.Contains("[拨号] 01000000000", Console(() => { phone.Execute("tap kefu"); phone.Execute("alert 前往"); }));
+            Assert.Contains("== 星河资本天使投资说明 ==", phone.Execute("push newdetail 2116"));
+            Assert.Empty(phone.Platform.Errors);
+        }
+
+        [Fact]
+        public void HomePageOffersANewerVersionAndNagsWhileTheNetworkIsDown()
+        {
+            var android = Session.Store.versions.First(v => v.device == 0);
+            android.version++;
+            try
+            {
+                using var updated = Session.Home();
+                Assert.True(updated.Screen().Contains("更新提醒"), updated.Screen() + string.Join("\n", updated.Log) + string.Join("\n", updated.Platform.Errors));
+                updated.Execute("alert 确定");
+                Assert.Contains(updated.Log, line => line.StartsWith("[更新]"));
+            }
+            finally { android.version--; }
+
+            using var phone = Session.Home();
+            Assert.DoesNotContain("更新提醒", phone.Screen());
+            phone.Execute("tab 2");
+            Connectivity.AirplaneMode = true;
+            try
+            {
+                Assert.Contains("网络提醒", phone.Execute("tab 1"));
+                Assert.Contains("网络提醒", phone.Execute("alert 确定"));
+            }
+            finally { Connectivity.AirplaneMode = false; }
+            Assert.Contains("1[首页]", phone.Execute("alert 确定"));
+        }
+
+        [Fact]
+        public void NewsAndQuestionPagesOpenTheirDetailsCountReadsAndShare()
+        {
+            using var phone = Stored();
+            foreach (var (button, title) in new[] { ("jxzx", "精选资讯"), ("cgal", "成功案例"), ("tzmj", "投资秘籍") })
+            {
+                phone.Execute("tap " + button);
+                Assert.DoesNotContain("== " + title + " ==", phone.Execute("tap 第1行"));
+                phone.Execute("back");
+                phone.Execute("back");
+            }
+
+            phone.Execute("tab 3");
+            foreach (var (line, title) in new[] { ("1", "关于我们"), ("5", "问答社区"), ("7", "最新活动"), ("9", "系统消息"), ("3", "行业资讯") })
+            {
+                Assert.Contains("== " + title + " ==", phone.Execute("tap " + line));
+                if (title != "行业资讯") phone.Execute("back");
+            }
+            var newest = App.Database.GetHNewsAsync(1).Result[0];
+            var served = Session.Store.news.First(n => n.id == newest.id);
+            var reads = served.yuedu;
+            var detail = phone.Execute("tap 第1行");
+            Assert.Contains("== " + newest.title + " ==", detail);
+            Assert.Equal(reads + 1, served.yuedu);
+            Assert.Equal(newest.yuedu + 1, App.Database.GetNewsAsync(newest.id).Result.yuedu);
+            phone.Execute("tap share_pyq");
+            Assert.Contains("[分享] 朋友圈: " + newest.title, phone.Log);
+
+            phone.Execute("back");
+            phone.Execute("back");
+            phone.Execute("tap 5");
+            var answered = Session.Store.qa.First(q => q.answers.Contains("&#10;"));
+            var question = phone.Execute("tap " + answered.question);
+            Assert.Contains(answered.answers.Replace("&#10;", "  "), question);
+            Assert.Contains("== 问答详细 ==", phone.Execute("tap 第1行"));
+            Assert.Empty(phone.Platform.Errors);
+        }
+    }
+}
