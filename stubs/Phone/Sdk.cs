@@ -2,11 +2,14 @@
 // each shows on the screen what the app asked of it and answers as the SDK would.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using NORTAVEL;
 using NORTAVEL.FormsLibrary;
 using NORTAVEL.FormsLibrary.FormsVideoLibrary;
 using NORTAVEL.Model;
 using Xamarin.Forms;
+
+[assembly: InternalsVisibleTo("NORTAVEL.Tests")]
 
 namespace Phone
 {

@@ -65,6 +65,12 @@ namespace NORTAVEL.Tests
             }
             Assert.Contains("登录", phone.Execute("tap grzx"));
             phone.Execute("back");
+            Assert.Contains("(Playing)", phone.Execute("tap gywm"));
+            phone.Execute("tap share_wx");
+            Assert.Contains("[分享] 微信好友: ", phone.Log);
+            Assert.Contains("== 关于我们 ==", phone.Execute("tap 了解天使投资"));
+            phone.Execute("back");
+            phone.Execute("back");
 
             var sideImage = Session.Store.news.First(n => n.app_buju == 2 && n.is_shouye == 1);
             Assert.Contains(sideImage.title, phone.Screen());

@@ -28,6 +28,9 @@ namespace NORTAVEL.Tests
         public static Phone.Phone Start(string dataDir = null, bool offline = false, string platform = "Android")
         {
             _ = server.Value;
+            // Pages of earlier phones would still answer the app's messages until collected.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             dataDir = dataDir ?? Directory.CreateTempSubdirectory("phone").FullName;
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDir);
             typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

@@ -21,6 +21,8 @@ namespace NORTAVEL.ViewXml
             InitializeComponent();
             MessagingCenter.Subscribe<object, bool>(this, PubSubMessage.ShareToTimeline2OK, (sender, args) =>
             {
+                //只有点过红包横幅（已登录）的页面才领券
+                if (myUserModel.Count == 0) return;
                 //发送通知信息到手机
                 var myJsonItem = new JObject();
                 myJsonItem.Add("AlertText", "恭喜您，获得100元大红包!");
