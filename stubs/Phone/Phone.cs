@@ -158,7 +158,7 @@ namespace Phone
             switch (element)
             {
                 case Label label: Add(label, label.FormattedText?.ToString() ?? label.Text, Tapper(label)); return;
-                case Button button: Add(button, "[" + button.Text + "]", () => Click(button)); return;
+                case Button button: Add(button, "[" + button.Text + "]" + (button.IsEnabled ? "" : " (不可用)"), button.IsEnabled ? () => Click(button) : (Action)null); return;
                 case ImageButton button: Add(button, "[图片按钮 " + Source(button.Source) + "]", () => Click(button)); return;
                 case Entry entry: Add(entry, "[输入 " + (string.IsNullOrEmpty(entry.Text) ? "(" + entry.Placeholder + ")" : entry.Text) + "]", null); return;
                 case Picker picker: Add(picker, "[选择 " + (picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "(" + picker.Title + ")") + "] 可选: " + string.Join(" / ", picker.Items), null); return;
