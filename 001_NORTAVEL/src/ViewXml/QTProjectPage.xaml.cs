@@ -79,7 +79,7 @@ namespace NORTAVEL.ViewXml
             // return keeps the detail page from opening behind it.
             if (list == null || list.Count == 0)
             {
-                // The tag string passed to the login popup differs per button ("project_detail",
+                // The tag string passed to the login popup differs per button ("project_detail26",
                 // "qt", "qt2"), so keep each handler's tag when copying one.
                 await PopupNavigation.Instance.PushAsync(
                     new LoginOnePage(this, this.Navigation, "project_detail26"), true);
