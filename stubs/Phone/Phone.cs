@@ -39,6 +39,7 @@ namespace Phone
             Device.Info = new PhoneInfo();
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.RegisterSingleton<ISystemResourcesProvider>(Platform);
+            Platform.WaitsForUser = () => Alert != null;
             Sdk = new Sdk(this);
             DependencyService.RegisterSingleton<IVersionManager>(Sdk);
             DependencyService.RegisterSingleton<IJpushBind>(Sdk);
@@ -188,15 +189,15 @@ namespace Phone
                 case TextCell textCell: Add(textCell, textCell.Text + " " + textCell.Detail, null); return;
                 case ViewCell viewCell: Describe(viewCell.View); return;
                 case CarouselView carousel:
-                    var all = (carousel.ItemsSource as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+                    var all = Items(carousel);
                     // The renderer shows the item at Position when the carousel is first drawn, and scrolls to each new Position.
                     if (carousel.CurrentItem == null && carousel.Position < all.Count)
                     {
                         Platform.Run(() => carousel.CurrentItem = all[carousel.Position]);
                         carousel.PropertyChanged += (s, e) =>
                         {
-                            var source = (carousel.ItemsSource as IEnumerable)?.Cast<object>().ToList();
-                            if (e.PropertyName == nameof(CarouselView.Position) && carousel.Position < source?.Count) carousel.CurrentItem = source[carousel.Position];
+                            var source = Items(carousel);
+                            if (e.PropertyName == nameof(CarouselView.Position) && carousel.Position < source.Count) carousel.CurrentItem = source[carousel.Position];
                         };
                     }
                     Add(carousel, "轮播 " + (carousel.Position + 1) + "/" + all.Count, null);
@@ -214,6 +215,8 @@ namespace Phone
             try { Describe(create()); }
             catch (Exception e) { Add(null, "[异常] " + e.GetType().Name + ": " + e.Message, null); }
         }
+
+        static List<object> Items(CarouselView carousel) => (carousel.ItemsSource as IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
 
         View CarouselItem(CarouselView carousel, object item)
         {

@@ -82,7 +82,13 @@ namespace Phone
             finally { SynchronizationContext.SetSynchronizationContext(previous); }
         }
 
-        // Keeps the main loop running until nothing has run for quietMs, or for the whole span given.
+        // Async handlers started on the main thread and not yet finished (their awaited work runs elsewhere).
+        int running;
+        // True while the app waits for the person (an open alert), not for its own work.
+        public Func<bool> WaitsForUser = () => false;
+
+        // Keeps the main loop running until nothing has run for quietMs and no handler is still working
+        // (at most 5 s more), or for the whole span given.
         public void Loop(int quietMs, TimeSpan? span = null)
         {
             var end = DateTime.UtcNow + (span ?? TimeSpan.Zero);
@@ -91,7 +97,8 @@ namespace Phone
             {
                 if (RunOne()) { quietSince = DateTime.UtcNow; continue; }
                 var now = DateTime.UtcNow;
-                if (now >= end && (now - quietSince).TotalMilliseconds >= quietMs) return;
+                var working = Volatile.Read(ref running) > 0 && !WaitsForUser() && now < end + TimeSpan.FromSeconds(5);
+                if (now >= end && (now - quietSince).TotalMilliseconds >= quietMs && !working) return;
                 signal.WaitOne(10);
             }
         }
@@ -113,6 +120,8 @@ namespace Phone
             public MainContext(Platform platform) { this.platform = platform; }
             public override void Post(SendOrPostCallback d, object state) => platform.BeginInvokeOnMainThread(() => d(state));
             public override void Send(SendOrPostCallback d, object state) => platform.Run(() => d(state));
+            public override void OperationStarted() => Interlocked.Increment(ref platform.running);
+            public override void OperationCompleted() => Interlocked.Decrement(ref platform.running);
         }
 
         class MainTicker : Ticker
