@@ -27,18 +27,10 @@ namespace NORTAVEL.Tests
             return screen;
         }
 
-        // A phone past the start's Q&A sync (a login saved while that sync writes can break the shared connection's transaction).
-        static Phone.Phone Fresh(string login = null)
-        {
-            var phone = Session.Home(login);
-            Assert.True(phone.Platform.Until(() => App.Database.GetQaAsync().Result.Count == Session.Store.qa.Count, TimeSpan.FromSeconds(5)));
-            return phone;
-        }
-
         [Fact]
         public void LoginPopupLogsInWithTheSmsCodeAndOpensThePageTheButtonOpens()
         {
-            using var phone = Fresh();
+            using var phone = Session.Home();
             phone.Execute("tab 2");
             Go(phone, "tap 查看详情", "获取验证码");
             var code = Code(phone, "13800138011");
@@ -53,7 +45,7 @@ namespace NORTAVEL.Tests
         [Fact]
         public void LoginPopupChecksThePhoneAndTheCode()
         {
-            using var phone = Fresh();
+            using var phone = Session.Home();
             phone.Execute("tab 4");
             Go(phone, "tap 登录", "获取验证码");
             Assert.Contains("请先输入手机号", phone.Execute("tap 获取验证码"));
@@ -77,7 +69,7 @@ namespace NORTAVEL.Tests
         [Fact]
         public void PersonalCentreSignsOutAndDeletesTheAccount()
         {
-            using var phone = Fresh("13800138013");
+            using var phone = Session.Home("13800138013");
             Assert.Contains("13800138013", phone.Execute("tab 4"));
             Go(phone, "tap 13", "暂无");
             phone.Execute("back");
@@ -96,7 +88,7 @@ namespace NORTAVEL.Tests
         [Fact]
         public void SharingTheRedPackGivesOneCouponThatLeadsToTheProjects()
         {
-            using var phone = Fresh("13800138014");
+            using var phone = Session.Home("13800138014");
             phone.Execute("tab 4");
             Go(phone, "tap 9", "暂无卡券");
             phone.Execute("tap 前去分享");
@@ -114,7 +106,7 @@ namespace NORTAVEL.Tests
         [Fact]
         public void HomePageShareGivesTheCouponToo()
         {
-            using var phone = Fresh("13800138015");
+            using var phone = Session.Home("13800138015");
             Go(phone, "tap 立即抢投", "信息确认");
             phone.Execute("back");
             phone.Execute("tap gywm");
@@ -125,7 +117,7 @@ namespace NORTAVEL.Tests
         [Fact]
         public void RedPackAsksForALoginAfter180Days()
         {
-            using var phone = Fresh("13800138016");
+            using var phone = Session.Home("13800138016");
             phone.Execute("tab 4");
             Go(phone, "tap 9", "前去分享");
             phone.Execute("tap 前去分享");
@@ -138,18 +130,14 @@ namespace NORTAVEL.Tests
         [Fact]
         public void RecordsListTheOrdersWithPayAndContract()
         {
-            using var phone = Fresh("13800138017");
+            using var phone = Session.Home("13800138017");
             phone.Execute("tab 4");
             Go(phone, "tap 5", "前去投资");
             Assert.Contains("== 抢投项目 ==", phone.Execute("tap 前去投资"));
             var order = Session.Store.StartOrder(new ApiServer.OrderStart { name = "张三", phone = "13800138017", id_card = "11010519491231002X", my_money = 20000, pro_id = 26 }).order;
             order.hetong = "电子合同";
             Assert.Contains("待支付", phone.Execute("back"));
-            var output = new StringWriter();
-            var previous = Console.Out;
-            Console.SetOut(output);
-            try { phone.Execute("tap 电子合同"); } finally { Console.SetOut(previous); }
-            Assert.Contains("[浏览器] https://m.contract-portal.example/my/hetong?id=" + order.id, output.ToString());
+            Assert.Contains("[浏览器] https://m.contract-portal.example/my/hetong?id=" + order.id, Session.Printed(() => phone.Execute("tap 电子合同")));
             Assert.Contains("== 支付方式 ==", phone.Execute("tap 立即支付"));
             Assert.Contains("out_trade_no=" + order.id, phone.Execute("tap 支付宝付款"));
         }

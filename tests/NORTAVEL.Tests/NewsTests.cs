@@ -21,15 +21,6 @@ namespace NORTAVEL.Tests
             return phone;
         }
 
-        static string Console(Action action)
-        {
-            var output = new StringWriter();
-            var previous = System.Console.Out;
-            System.Console.SetOut(output);
-            try { action(); } finally { System.Console.SetOut(previous); }
-            return output.ToString();
-        }
-
         [Fact]
         public void SyncTakesTheMainSubsetFirstThenEverythingThenOnlyTheGapByCount()
         {
@@ -80,7 +71,7 @@ namespace NORTAVEL.Tests
             Assert.Contains("== " + row.title + " ==", phone.Execute("tap 第1行"));
             phone.Execute("back");
 
-            Assert.Contains("[拨号] 01000000000", Console(() => { phone.Execute("tap kefu"); phone.Execute("alert 前往"); }));
+            Assert.Contains("[拨号] 01000000000", Session.Printed(() => { phone.Execute("tap kefu"); phone.Execute("alert 前往"); }));
             Assert.Contains("== 星河资本天使投资说明 ==", phone.Execute("push newdetail 2116"));
             Assert.Empty(phone.Platform.Errors);
         }

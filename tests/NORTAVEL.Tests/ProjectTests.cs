@@ -95,11 +95,7 @@ namespace NORTAVEL.Tests
             }
             finally { Phone.Sdk.Approve = false; }
             See(phone, "== 投资记录 ==", "alert 确定");
-            var dialer = new System.IO.StringWriter();
-            var console = Console.Out;
-            Console.SetOut(dialer);
-            try { Run(phone, "back", "tap 已完成打款"); } finally { Console.SetOut(console); }
-            Assert.Contains("[拨号] 01000000000", dialer.ToString());
+            Assert.Contains("[拨号] 01000000000", Session.Printed(() => Run(phone, "back", "tap 已完成打款")));
             See(phone, "== 个人中心 ==", "tap 前往个人中心");
         }
 

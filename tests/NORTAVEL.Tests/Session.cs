@@ -31,9 +31,7 @@ namespace NORTAVEL.Tests
             // Pages of earlier phones would still answer the app's messages until collected.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            dataDir = dataDir ?? Directory.CreateTempSubdirectory("phone").FullName;
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataDir);
-            typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            UseData(dataDir ?? Directory.CreateTempSubdirectory("phone").FullName);
             App.Paras = null;
             var phone = new Phone.Phone(platform, offline);
             phone.Start();
@@ -49,8 +47,7 @@ namespace NORTAVEL.Tests
             File.WriteAllText(Path.Combine(dir, "yinsi.txt"), "1");
             if (login != null)
             {
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
-                typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                UseData(dir);
                 App.Database.SaveUserLoginAsync(new List<UserLoginModel> { new UserLoginModel { phone = login, datetime = DateTime.Now } }).Wait();
             }
             var phone = Start(dir);
@@ -58,10 +55,29 @@ namespace NORTAVEL.Tests
             return phone;
         }
 
+        // The app's data folder, with the app's database opened afresh there.
+        static void UseData(string dir)
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dir);
+            typeof(App).GetField("database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        // What the device stand-ins print while action runs (the dialer and the browser).
+        public static string Printed(Action action)
+        {
+            var output = new StringWriter();
+            var previous = Console.Out;
+            Console.SetOut(output);
+            try { action(); } finally { Console.SetOut(previous); }
+            return output.ToString();
+        }
+
         public static string DataDir => Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
-        // Waits for the app's background sync to store the backend's news.
+        // Waits for the app's background sync to store the backend's news and Q&A (pages read them, and a login saved
+        // while that sync writes can break the shared connection's transaction).
         public static void Synced(this Phone.Phone phone) =>
-            Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == Store.news.Count, TimeSpan.FromSeconds(10)));
+            Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == Store.news.Count
+                && App.Database.GetQaAsync().Result.Count == Store.qa.Count, TimeSpan.FromSeconds(10)));
     }
 }
