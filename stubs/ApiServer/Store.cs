@@ -1,4 +1,4 @@
-// Stand-in for the app's backend data and rules: news, Q&A, versions and coupon kinds from seed.json;
+// Stand-in for the app's backend data and rules: news, Q&A, versions, coupon kinds and earlier orders from seed.json;
 // SMS codes, coupons, orders and user details per phone, in memory. Field names as the app's models spell them.
 using System.Security.Cryptography;
 using System.Text;
@@ -153,7 +153,7 @@ namespace ApiServer
         /// <summary>每个手机号最后下发的验证码（短信网关的替身：同时打印到控制台）</summary>
         public Dictionary<string, string> Codes { get; } = new();
         public List<Card> UserCards { get; } = new();
-        public List<Order> Orders { get; } = new();
+        public List<Order> Orders { get; set; } = new();
         public Dictionary<string, UserDetail> Users { get; } = new();
 
         readonly object gate = new();

@@ -169,6 +169,9 @@ namespace Phone
                 case ActivityIndicator busy: if (busy.IsRunning) Add(busy, "加载中…", null); return;
                 case IndicatorView _: return;
                 case ListView list:
+                    // The header above the rows and the footer below them, as the renderer draws them.
+                    var header = ((IListViewController)list).HeaderElement;
+                    if (header != null) Describe(header);
                     var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
                     for (int i = 0; i < cells.Count; i++)
                     {
@@ -176,6 +179,8 @@ namespace Phone
                         Add(list, "── 第" + (i + 1) + "行", () => list.NotifyRowTapped(0, row, cells[row]));
                         Template(() => cells[row]);
                     }
+                    var footer = ((IListViewController)list).FooterElement;
+                    if (footer != null) Describe(footer);
                     return;
                 case TableView table:
                     foreach (var section in table.Root)

@@ -134,10 +134,14 @@ namespace NORTAVEL.Tests
             phone.Execute("tab 4");
             Go(phone, "tap 5", "前去投资");
             Assert.Contains("== 抢投项目 ==", phone.Execute("tap 前去投资"));
-            var order = Session.Store.StartOrder(new ApiServer.OrderStart { name = "张三", phone = "13800138017", id_card = "11010519491231002X", my_money = 20000, pro_id = 26 }).order;
-            order.hetong = "电子合同";
-            Assert.Contains("待支付", phone.Execute("back"));
-            Assert.Contains("[浏览器] https://m.contract-portal.example/my/hetong?id=" + order.id, Session.Printed(() => phone.Execute("tap 电子合同")));
+            // the seed's signed and paid order
+            App.Database.SaveUserLoginAsync(new List<UserLoginModel> { new UserLoginModel { phone = "13700137000", datetime = DateTime.Now } }).Wait();
+            var signed = Go(phone, "back", "已支付");
+            Assert.DoesNotContain("立即支付", signed);
+            Assert.Contains("[浏览器] https://m.contract-portal.example/my/hetong?id=1", Session.Printed(() => phone.Execute("tap 电子合同")));
+            var order = Session.Store.StartOrder(new ApiServer.OrderStart { name = "张三", phone = "13700137000", id_card = "11010519491231002X", my_money = 20000, pro_id = 26 }).order;
+            phone.Execute("back");
+            Go(phone, "tap 5", "待支付");
             Assert.Contains("== 支付方式 ==", phone.Execute("tap 立即支付"));
             Assert.Contains("out_trade_no=" + order.id, phone.Execute("tap 支付宝付款"));
         }

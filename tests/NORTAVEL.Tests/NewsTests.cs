@@ -31,17 +31,30 @@ namespace NORTAVEL.Tests
             var dir = Session.DataDir;
             using (var phone = Session.Start(dir)) phone.Synced();
 
-            App.Database.InsertAllAsync(Enumerable.Range(1, 150 - store.news.Count).Select(i => new NewModel { id = 80000 + i }).ToList()).Wait();
+            // 150 stored rows, one of them among the 10 newest that the append brings again
+            App.Database.InsertAllAsync(Enumerable.Range(1, 149 - store.news.Count).Select(i => new NewModel { id = 80000 + i }).Append(new NewModel { id = 90135 }).ToList()).Wait();
             var added = Enumerable.Range(1, 135).Select(i => new ApiServer.News { id = 90000 + i, title = "新闻" + i, create_date = "2024-01-01T00:00:00" }).ToList();
             store.news.AddRange(added);
             try
             {
                 using var phone = Session.Start(dir);
-                Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == 150 + 10, Ten));
-                Assert.NotNull(App.Database.GetNewsAsync(90135).Result);
+                Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == 150 + 9, Ten));
+                Assert.Equal("新闻135", App.Database.GetNewsAsync(90135).Result.title);
                 Assert.Null(App.Database.GetNewsAsync(90125).Result);
             }
             finally { store.news.RemoveAll(added.Contains); }
+        }
+
+        [Fact]
+        public void PagesReadingDuringTheFullReplaceSeeTheOldRowsOrTheNew()
+        {
+            using (Session.Home()) { }
+            var before = App.Database.GetNewsAsync().Result.Count;
+            var replace = App.Database.SaveNewsAllAsync(Enumerable.Range(1, 20000).Select(i => new NewModel { id = i }).ToList());
+            var seen = new HashSet<int>();
+            while (!replace.IsCompleted) seen.Add(App.Database.GetNewsAsync().Result.Count);
+            replace.Wait();
+            Assert.Subset(new HashSet<int> { before, 20000 }, seen);
         }
 
         [Fact]
@@ -69,6 +82,10 @@ namespace NORTAVEL.Tests
             phone.Execute("back");
             var row = App.Database.GetNewsAsync(10, 0).Result[0];
             Assert.Contains("== " + row.title + " ==", phone.Execute("tap 第1行"));
+            phone.Execute("back");
+            // the 行业 list's footer button, below its rows
+            var more = phone.Screen().Split('\n').Last(line => line.EndsWith("[◀查看更多▶]")).Trim().Split(' ')[0];
+            Assert.Contains("== 行业资讯 ==", phone.Execute("tap " + more));
             phone.Execute("back");
 
             Assert.Contains("[拨号] 01000000000", Session.Printed(() => { phone.Execute("tap kefu"); phone.Execute("alert 前往"); }));

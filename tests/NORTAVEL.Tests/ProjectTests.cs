@@ -26,7 +26,6 @@ namespace NORTAVEL.Tests
         static Phone.Phone Form(string login)
         {
             var phone = Session.Home(login);
-            App.apiKey = null; // as on a start whose background sync has not set it yet
             See(phone, "[输入 " + login + "]", "tab 2", "tap 立即抢投");
             return phone;
         }

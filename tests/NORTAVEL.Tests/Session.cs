@@ -74,8 +74,7 @@ namespace NORTAVEL.Tests
 
         public static string DataDir => Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
-        // Waits for the app's background sync to store the backend's news and Q&A (pages read them, and a login saved
-        // while that sync writes can break the shared connection's transaction).
+        // Waits for the app's background sync to store the backend's news and Q&A, which pages read.
         public static void Synced(this Phone.Phone phone) =>
             Assert.True(phone.Platform.Until(() => App.Database.GetNewsAsync().Result.Count == Store.news.Count
                 && App.Database.GetQaAsync().Result.Count == Store.qa.Count, TimeSpan.FromSeconds(10)));

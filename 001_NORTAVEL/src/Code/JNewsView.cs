@@ -182,15 +182,8 @@ namespace NORTAVEL.Code
                     title.GestureRecognizers.Add(tapGestureRecognizer);
                     neirong.GestureRecognizers.Add(tapGestureRecognizer);
                     image.Clicked += ImgButton_Clicked_News_Detail;
-                    var frame = new Frame
-                    {
-                        CornerRadius = 10f,
-                        Padding = 8,
-                        Margin = new Thickness(12, 2, 12, 12),
-                        HasShadow = true,
-                        Content = layout
-                    };
-                    stackLayout.Children.Add(frame);
+                    stackLayout.Children.Add(layout);
+                    stackLayout.Children.Add(l);
                 }
             }
             

@@ -15,7 +15,7 @@ namespace NORTAVEL.Data
         public NewsDatabase(string dbPath)
         {
             
-            _database = new SQLiteAsyncConnection(dbPath);
+            _database = new SQLiteAsyncConnection(dbPath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create);
             // Blocks until all three tables exist, so any query after construction finds its
             // table.
             _database.CreateTableAsync<NewModel>().Wait();
@@ -131,7 +131,7 @@ namespace NORTAVEL.Data
 
         public Task<int> InsertAllAsync(List<NewModel> note)
         {        
-            return _database.InsertAllAsync(note, true);
+            return _database.InsertAllAsync(note, "OR REPLACE", true);
         }
 
 

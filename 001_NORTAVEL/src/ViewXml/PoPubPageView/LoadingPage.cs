@@ -20,10 +20,5 @@ namespace NORTAVEL.ViewXml.PoPubPageView
                 }
             };
         }
-
-        // 提交未完成时不允许返回关闭
-        protected override bool OnBackButtonPressed() => true;
-
-        protected override bool OnBackgroundClicked() => false;
     }
 }

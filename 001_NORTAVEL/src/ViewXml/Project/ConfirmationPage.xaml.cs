@@ -46,7 +46,7 @@ namespace NORTAVEL.ViewXml.Project
             }
             else
             {
-                var ss = SendHttp.Get(MyApiHelper.getapiKey + "/api/MyApi/GetUserModel?phone=" + us[0].phone);
+                var ss = SendHttp.Get(App.apiKey + "/api/MyApi/GetUserModel?phone=" + us[0].phone);
 
 
                 u = JsonConvert.DeserializeObject<UserDetail>(ss.Body.ToString());
@@ -154,7 +154,7 @@ namespace NORTAVEL.ViewXml.Project
                              "；手机号：" + u.Phone + "；身份证号：" + u.IdCard + "；联系地址：" + u.Address + "投资金额：" +
                              u.Money + "万");
             var yaosu =
-                SendHttp.EasyGet(MyApiHelper.getapiKey + "/Project/ErYaoSu?name=" + u.Name + "&idNo=" + u.IdCard);
+                SendHttp.EasyGet(App.apiKey + "/Project/ErYaoSu?name=" + u.Name + "&idNo=" + u.IdCard);
             if (yaosu != "1")
             {
                 await PopupNavigation.Instance.PopAllAsync();
@@ -179,7 +179,7 @@ namespace NORTAVEL.ViewXml.Project
             string dataType = "application/json";
             var reCreate =
                 SendHttp.Post(
-                    MyApiHelper.getapiKey + "/Project/Order_Start", null,contact.ToString(),dataType);
+                    App.apiKey + "/Project/Order_Start", null,contact.ToString(),dataType);
             if (!string.IsNullOrEmpty(reCreate))
             {
                 Newtonsoft.Json.Linq.JObject JArry = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(reCreate);
