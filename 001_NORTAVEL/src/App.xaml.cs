@@ -108,7 +108,7 @@ namespace NORTAVEL
             if (File.Exists(notes) && File.ReadAllText(notes) == "1")
             {
                 // The sync runs on the thread pool, so MainPage is set without waiting for the
-                // network.
+                // network. A failed sync stays in its Task and does not end the app.
                 Task.Run(() =>
                 {
 
@@ -131,7 +131,7 @@ namespace NORTAVEL
         {
             SendHttp.EasyGet(MyApiHelper.GetBug + "?message=" + controller + "错误——" + message, null, null);
         }
-        public async void datafirst()
+        public async Task datafirst()
         {
 
             imgKey = MyApiHelper.getimgKey;
@@ -156,7 +156,7 @@ namespace NORTAVEL
 
         }
 
-        public async void data()
+        public async Task data()
         {
             imgKey = MyApiHelper.getimgKey;
             apiKey = MyApiHelper.getapiKey;

@@ -71,18 +71,18 @@ namespace JavaSdk {
 			var h = (JObject) r ["handler.L" + Handler + ";"];
 			long time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
 			bool foreground = (bool) r ["foreground.Z"];
-			JObject Str (string s) => Vm.NewString (s ?? "");
+			// A missing string (no message) reaches the handler as null, as from the native side.
 			var frames = Vm.NewArray ("[" + S, stack.Select (Vm.NewString).ToArray ());
-			Vm.Call (h, Handle2, Environment.ProcessId, Environment.CurrentManagedThreadId, time, faultAddress, Str (process), Str (thread), Str (signalName),
-				Str (message), signal, Str (string.Join ("\n", stack)), 0, 0, 0, Str (""), Str (""), frames);
+			Vm.Call (h, Handle2, Environment.ProcessId, Environment.CurrentManagedThreadId, time, faultAddress, Vm.NewString (process), Vm.NewString (thread), Vm.NewString (signalName),
+				Vm.NewString (message), signal, Vm.NewString (string.Join ("\n", stack)), 0, 0, 0, Vm.NewString (""), Vm.NewString (""), frames);
 			var record = Encoding.UTF8.GetBytes ($"signal {signal} ({signalName}), fault addr 0x{faultAddress:x}: {message}\nprocess {process}, thread {thread}, foreground {foreground}\n"
 				+ string.Concat (stack.Select (f => "  " + f + "\n")));
 			var extra = Vm.New (Vm.FindClass ("java/util/HashMap"), "()V");
 			((Dictionary<JObject, JObject>) extra.Value) [Vm.NewString ("signal")] = Vm.NewString (signal.ToString ());
 			r ["record.[B"] = Vm.NewArray ("[B", record);
 			r ["summary.Ljava/lang/String;"] = Vm.NewString ($"{signalName} in {process}/{thread}");
-			r ["bean.Ljava/lang/Object;"] = Vm.Call (h, Package, Str (process), Str (thread), time, Str (signalName), Str (message), Str (string.Join ("\n", stack)),
-				Str (""), Str (""), Str (""), Str (""), Str (""), Str (""), r ["record.[B"], extra, foreground, true);
+			r ["bean.Ljava/lang/Object;"] = Vm.Call (h, Package, Vm.NewString (process), Vm.NewString (thread), time, Vm.NewString (signalName), Vm.NewString (message), Vm.NewString (string.Join ("\n", stack)),
+				Vm.NewString (""), Vm.NewString (""), Vm.NewString (""), Vm.NewString (""), Vm.NewString (""), Vm.NewString (""), r ["record.[B"], extra, foreground, true);
 			return true;
 		}
 

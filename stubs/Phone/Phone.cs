@@ -47,7 +47,12 @@ namespace Phone
             Connectivity.AirplaneMode = offline;
             // The app's private data folder, which a phone always has.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify));
-            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => { lock (alerts) alerts.Add(alert); });
+            // As on Android, an alert can only be shown from the main thread.
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
+            {
+                if (Platform.IsInvokeRequired) throw new InvalidOperationException("Can't create handler inside thread that has not called Looper.prepare()");
+                lock (alerts) alerts.Add(alert);
+            });
         }
 
         public bool Quit => Platform.Quit;

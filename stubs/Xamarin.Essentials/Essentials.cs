@@ -1,5 +1,6 @@
 // Stand-in for the parts of Xamarin.Essentials the app calls (the served 1.8.1 throws off-device for these):
-// Connectivity reads this machine's network interfaces; the dialer and the browser are shown as a line on the console.
+// Connectivity reads this machine's network interfaces; the dialer and the browser are shown as a line on the console,
+// and a device without a dialer throws FeatureNotSupportedException.
 using System;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -39,10 +40,19 @@ namespace Xamarin.Essentials
         }
     }
 
+    public class FeatureNotSupportedException : NotSupportedException
+    {
+        public FeatureNotSupportedException(string message) : base(message) { }
+    }
+
     public static class PhoneDialer
     {
+        // False on a device without a dialer, such as a tablet.
+        internal static bool Supported = true;
+
         public static void Open(string number)
         {
+            if (!Supported) throw new FeatureNotSupportedException("该设备没有拨号功能");
             Console.WriteLine("[拨号] " + number);
         }
     }

@@ -57,7 +57,7 @@ public class BuglyTests {
 		public void HandleNativeException (int i, int i2, long j, long j2, Java.Lang.String str, Java.Lang.String str2, Java.Lang.String str3, Java.Lang.String str4, int i3, Java.Lang.String str5, int i4, int i5, int i6, Java.Lang.String str6, Java.Lang.String str7)
 			=> Calls.Add ("handleNativeException");
 		public void HandleNativeException2 (int i, int i2, long j, long j2, Java.Lang.String str, Java.Lang.String str2, Java.Lang.String str3, Java.Lang.String str4, int i3, Java.Lang.String str5, int i4, int i5, int i6, Java.Lang.String str6, Java.Lang.String str7, Java.Lang.String[] strArr)
-			=> Calls.Add ($"{str3} {i3} in {str}/{str2} at 0x{j2:x}: {string.Join (" ", strArr.Select (s => s.ToString ()))}");
+			=> Calls.Add ($"{str3} {i3} in {str}/{str2} at 0x{j2:x}: {string.Join (" ", strArr.Select (s => s.ToString ()))}" + (str4 == null ? " (no message)" : ""));
 		public CrashDetailBean PackageCrashDatas (Java.Lang.String str, Java.Lang.String str2, long j, Java.Lang.String str3, Java.Lang.String str4, Java.Lang.String str5, Java.Lang.String str6, Java.Lang.String str7, Java.Lang.String str8, Java.Lang.String str9, Java.Lang.String str10, Java.Lang.String str11, byte[] bArr, Java.Util.IMap map, bool z, bool z2)
 		{
 			Calls.Add ($"package {str3} foreground={z} native={z2}");
@@ -85,8 +85,12 @@ public class BuglyTests {
 		Assert.Equal ("SIGSEGV in com.shop/main", record.B ());
 		Assert.True (record.C ());
 
+		// a crash without a message hands the handler null
+		Assert.True (JavaSdk.Bugly.NativeCrash (record, "com.shop", "main", 6, "SIGABRT", null, 0, new [] { "#00 libc.so" }));
+		Assert.Equal ("SIGABRT 6 in com.shop/main at 0x0: #00 libc.so (no message)", handler.Calls [2]);
+
 		onOff.A (false);
 		Assert.False (JavaSdk.Bugly.NativeCrash (record, "com.shop", "main", 6, "SIGABRT", "abort", 0, new [] { "#00 libc.so" }));
-		Assert.Equal (2, handler.Calls.Count);
+		Assert.Equal (4, handler.Calls.Count);
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using NORTAVEL.Model;
@@ -35,11 +36,24 @@ namespace NORTAVEL.Tests
             Go(phone, "tap 查看详情", "获取验证码");
             var code = Code(phone, "13800138011");
             phone.Execute("type 5 " + code);
+            // while a slow backend holds the login, the screen still answers
+            using (Session.Silent())
+            {
+                var timer = Stopwatch.StartNew();
+                Assert.Contains("[登录]", phone.Execute("tap 7"));
+                Assert.True(timer.Elapsed < TimeSpan.FromSeconds(30));
+            }
             Go(phone, "tap 7", "== 项目详情 ==");
             Assert.Contains("[推送] 绑定别名 13800138011", phone.Log);
             Assert.Equal("13800138011", App.Database.GetUserLogin().Result.Single().phone);
             Assert.Empty(PopupNavigation.Instance.PopupStack);
             Assert.Contains("== 青禾传播项目介绍 ==", phone.Execute("tap 1"));
+            // each saved login replaces the one before it, however the database's work interleaves
+            for (int i = 0; i < 200; i++)
+            {
+                App.Database.SaveUserLoginAsync(new List<UserLoginModel> { new UserLoginModel { phone = "13800138011", datetime = DateTime.Now } }).Wait();
+                Assert.Single(App.Database.GetUserLogin().Result);
+            }
         }
 
         [Fact]
@@ -62,6 +76,11 @@ namespace NORTAVEL.Tests
             Assert.DoesNotContain("失败!", phone.Execute("tap 7"));
             phone.Execute("type 5 " + (code == "000000" ? "000001" : "000000"));
             Assert.Contains("失败!", phone.Execute("tap 7"));
+            // the countdown ends and gives the button back; a phone the server refuses shows its reason and counts down again
+            Assert.True(phone.Platform.Until(() => phone.Screen().Contains("[获取验证码]"), TimeSpan.FromSeconds(65)));
+            phone.Execute("type 4 1380013801a");
+            Go(phone, "tap 获取验证码", "【错误提示】 手机号格式不正确");
+            Assert.Matches(@"\[5\d\]", Go(phone, "alert 确定", "[5"));
             Assert.Contains("尚未登陆", phone.Execute("tap gb"));
             Assert.Empty(App.Database.GetUserLogin().Result);
         }
@@ -142,8 +161,12 @@ namespace NORTAVEL.Tests
             var order = Session.Store.StartOrder(new ApiServer.OrderStart { name = "张三", phone = "13700137000", id_card = "11010519491231002X", my_money = 20000, pro_id = 26 }).order;
             phone.Execute("back");
             Go(phone, "tap 5", "待支付");
+            phone.Execute("tap 立即支付");
+            phone.Execute("back");
             Assert.Contains("== 支付方式 ==", phone.Execute("tap 立即支付"));
             Assert.Contains("out_trade_no=" + order.id, phone.Execute("tap 支付宝付款"));
+            // one result, one alert: the page left before no longer answers
+            Assert.DoesNotContain("订单支付失败", phone.Execute("alert 确定"));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using NORTAVEL.Model;
 using Xamarin.Essentials;
+using Xamarin.Forms;
 using Xunit;
 
 namespace NORTAVEL.Tests
@@ -96,6 +97,12 @@ namespace NORTAVEL.Tests
         [Fact]
         public void HomePageOffersANewerVersionAndNagsWhileTheNetworkIsDown()
         {
+            // a later start while the backend doesn't answer still opens the home page, and the failed sync doesn't end the app
+            using (Session.Home()) { }
+            using (Session.Silent())
+            using (var waiting = Session.Start(Session.DataDir))
+                Assert.Contains("1[首页]", waiting.Screen());
+
             var android = Session.Store.versions.First(v => v.device == 0);
             android.version++;
             try
@@ -124,6 +131,13 @@ namespace NORTAVEL.Tests
         public void NewsAndQuestionPagesOpenTheirDetailsCountReadsAndShare()
         {
             using var phone = Stored();
+            // the featured list's view opens an item from its button
+            phone.Platform.Run(() => phone.App.MainPage.Navigation.PushAsync(new ContentPage { Content = new Code.ProjectView() }));
+            var featured = App.Database.GetShouYeNewsAsync().Result[0];
+            phone.Execute("wait 0");
+            Assert.Contains("== " + featured.title + " ==", phone.Execute("tap 查看详情"));
+            phone.Execute("back");
+            phone.Execute("back");
             foreach (var (button, title) in new[] { ("jxzx", "精选资讯"), ("cgal", "成功案例"), ("tzmj", "投资秘籍") })
             {
                 phone.Execute("tap " + button);
@@ -133,6 +147,11 @@ namespace NORTAVEL.Tests
             }
 
             phone.Execute("tab 3");
+            // customer service on a device without a dialer
+            PhoneDialer.Supported = false;
+            try { Assert.Contains("此设备不支持拨打电话", phone.Execute("tap 11")); }
+            finally { PhoneDialer.Supported = true; }
+            phone.Execute("alert 确定");
             foreach (var (line, title) in new[] { ("1", "关于我们"), ("5", "问答社区"), ("7", "最新活动"), ("9", "系统消息"), ("3", "行业资讯") })
             {
                 Assert.Contains("== " + title + " ==", phone.Execute("tap " + line));

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using NORTAVEL;
@@ -70,6 +72,29 @@ namespace NORTAVEL.Tests
             Console.SetOut(output);
             try { action(); } finally { Console.SetOut(previous); }
             return output.ToString();
+        }
+
+        // A backend that takes each request and never answers, in the stand-in's place until disposed.
+        public static IDisposable Silent()
+        {
+            _ = server.Value;
+            return new SilentBackend();
+        }
+
+        sealed class SilentBackend : IDisposable
+        {
+            readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            readonly string api = Environment.GetEnvironmentVariable("NORTAVEL_API");
+            public SilentBackend()
+            {
+                listener.Start();
+                Environment.SetEnvironmentVariable("NORTAVEL_API", "http://" + listener.LocalEndpoint);
+            }
+            public void Dispose()
+            {
+                Environment.SetEnvironmentVariable("NORTAVEL_API", api);
+                listener.Stop();
+            }
         }
 
         public static string DataDir => Environment.GetEnvironmentVariable("XDG_DATA_HOME");

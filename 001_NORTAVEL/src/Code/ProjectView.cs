@@ -86,6 +86,9 @@ namespace NORTAVEL.Code
                     WidthRequest = 130,
                     CommandParameter = new_item.id
                 };
+                // The banner and the button both open the item's detail page.
+                bannerImage.Clicked += News_Detail_Clicked;
+                btn.Clicked += News_Detail_Clicked;
 
                 // This contact row lays out left to right as an empty image, the fixed phone
                 // label, then the details button. EndAndExpand on the button pushes it to the
@@ -120,6 +123,13 @@ namespace NORTAVEL.Code
                 stackLayout.Children.Add(stf);
                 stackLayout.Children.Add(lab);
             }
+        }
+
+        private async void News_Detail_Clicked(object sender, EventArgs e)
+        {
+            var id = sender is Button button ? button.CommandParameter : ((ImageButton)sender).CommandParameter;
+            var model = await App.Database.GetNewsAsync(Convert.ToInt32(id));
+            await Navigation.PushAsync(new ViewXml.NewDetailPage() { BindingContext = model });
         }
     }
 }

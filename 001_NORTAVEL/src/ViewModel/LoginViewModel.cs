@@ -104,9 +104,10 @@ namespace NORTAVEL.ViewModel
                 var results = _validator.Validate(context);
                 if (results.IsValid)
                 {
-                    // AdminLogin runs synchronously on the calling thread. Anything it throws,
-                    // such as a response without StatusCode, lands in the catch below.
-                    var result = AdminLogin(userName, vcode);
+                    // AdminLogin runs on the thread pool, so the UI thread is free during the
+                    // request. Anything it throws, such as a response without StatusCode, lands in
+                    // the catch below.
+                    var result = await Task.Run(() => AdminLogin(userName, vcode));
                     if (!result)
                     {
                         var text = "失败!";
@@ -156,7 +157,7 @@ namespace NORTAVEL.ViewModel
                             case "redpack":
                                 // Any response body other than "0" counts as a granted coupon and
                                 // offers to open MyCards.
-                                var result1 = SendHttp.Get(MyApiHelper.addUserCardsTest1 + UserName);
+                                var result1 = await Task.Run(() => SendHttp.Get(MyApiHelper.addUserCardsTest1 + UserName));
                                 if (result1.Body.ToString() != "0")
                                 {
                                     // The alert runs on the UI thread and is not awaited here, so

@@ -22,6 +22,7 @@ namespace NORTAVEL.ViewXml
     {
         private bool banner_isrun = false;
         private bool banner_polling = true;
+        private bool banner_rotating = false;
 
         private bool polling = false;
         List<UserLoginModel> myUserModel = new List<UserLoginModel>();
@@ -33,59 +34,63 @@ namespace NORTAVEL.ViewXml
             carouselView.ItemTemplate = CreateBannerTemplate();
             Hnewslist.ItemTemplate = CreateNewsTemplate();
 
-            var ch_url = MyApiHelper.getVersion;
-            if (Device.RuntimePlatform == "iOS")
+            //版本检查在后台线程，服务器慢或连不上时首页照常打开
+            Task.Run(() =>
             {
-                var send = SendHttp.Get(ch_url + "?version=" + MyApiHelper.iosVersion + "&device=1", null);
-                if (send.StatusCode == 1)
+                var ch_url = MyApiHelper.getVersion;
+                if (Device.RuntimePlatform == "iOS")
                 {
-                    IDictionary<string, string> obj = JsonConvert.DeserializeObject<IDictionary<string, string>>(send.Body.ToString());
-                    if (obj["Force"] == "1")
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            await DisplayAlert("更新提醒", "请下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定");
-                            await Launcher.OpenAsync("https://apps.apple.com/cn/app/example-app/id0000000000");
-
-                        });
-                    else
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            if (await DisplayAlert("更新提醒", "建议下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定", "取消"))
+                    var send = SendHttp.Get(ch_url + "?version=" + MyApiHelper.iosVersion + "&device=1", null);
+                    if (send.StatusCode == 1)
+                    {
+                        IDictionary<string, string> obj = JsonConvert.DeserializeObject<IDictionary<string, string>>(send.Body.ToString());
+                        if (obj["Force"] == "1")
+                            Device.BeginInvokeOnMainThread(async () =>
                             {
+                                await DisplayAlert("更新提醒", "请下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定");
                                 await Launcher.OpenAsync("https://apps.apple.com/cn/app/example-app/id0000000000");
-                            }
-                        });
 
-                }
-            }
-            else
-            {
-                var send = SendHttp.Get(ch_url + "?version=" + MyApiHelper.androidVersion + "&device=0", null);
-                IVersionManager versionManager = DependencyService.Get<IVersionManager>();
-
-                if (send.StatusCode == 1)
-                {
-                    IDictionary<string, string> obj = JsonConvert.DeserializeObject<IDictionary<string, string>>(send.Body.ToString());
-                    if (obj["Force"] == "1")
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            await DisplayAlert("更新提醒", "请下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定");
-                            await App.Database.DeleteNewsAllAsync();
-                            versionManager.Update("https://m.venture.example//images/app/com.example.app.apk");
-
-                        });
-                    else
-                        Device.BeginInvokeOnMainThread(async () =>
-                        {
-                            if (await DisplayAlert("更新提醒", "建议下载最新版本,:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定", "取消"))
+                            });
+                        else
+                            Device.BeginInvokeOnMainThread(async () =>
                             {
-                                versionManager.Update("https://m.venture.example//images/app/com.example.app.apk");
-                            }
+                                if (await DisplayAlert("更新提醒", "建议下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定", "取消"))
+                                {
+                                    await Launcher.OpenAsync("https://apps.apple.com/cn/app/example-app/id0000000000");
+                                }
+                            });
 
-                        });
-
+                    }
                 }
-            }
+                else
+                {
+                    var send = SendHttp.Get(ch_url + "?version=" + MyApiHelper.androidVersion + "&device=0", null);
+                    IVersionManager versionManager = DependencyService.Get<IVersionManager>();
+
+                    if (send.StatusCode == 1)
+                    {
+                        IDictionary<string, string> obj = JsonConvert.DeserializeObject<IDictionary<string, string>>(send.Body.ToString());
+                        if (obj["Force"] == "1")
+                            Device.BeginInvokeOnMainThread(async () =>
+                            {
+                                await DisplayAlert("更新提醒", "请下载最新版本:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定");
+                                await App.Database.DeleteNewsAllAsync();
+                                versionManager.Update("https://m.venture.example//images/app/com.example.app.apk");
+
+                            });
+                        else
+                            Device.BeginInvokeOnMainThread(async () =>
+                            {
+                                if (await DisplayAlert("更新提醒", "建议下载最新版本,:" + obj["VersionName"] + "\r\n 更新内容:\r\n" + obj["Content"], "确定", "取消"))
+                                {
+                                    versionManager.Update("https://m.venture.example//images/app/com.example.app.apk");
+                                }
+
+                            });
+
+                    }
+                }
+            });
             string tokens = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "yinsi.txt");
 
             if (System.IO.File.Exists(tokens) == false || (System.IO.File.ReadAllText(tokens) != "1"))
@@ -238,6 +243,9 @@ namespace NORTAVEL.ViewXml
         }
         private   void TimeStart()
         { 
+            //同一时间只有一个轮播计时器
+            if (banner_rotating) return;
+            banner_rotating = true;
             Device.StartTimer(TimeSpan.FromMilliseconds(5000), () =>
             {
                 Device.BeginInvokeOnMainThread(() =>
@@ -251,6 +259,7 @@ namespace NORTAVEL.ViewXml
                         carouselView.Position = 0;
                     }
                 });
+                banner_rotating = banner_polling;
                 return banner_polling;
             });
         }
@@ -475,7 +484,14 @@ namespace NORTAVEL.ViewXml
             if (await DisplayAlert("拨打电话", "您将要拨打示例公司电话，是否前往？", "前往", "关闭"))
             {
 
-                PhoneDialer.Open("01000000000");
+                try
+                {
+                    PhoneDialer.Open("01000000000");
+                }
+                catch (FeatureNotSupportedException)
+                {
+                    await DisplayAlert("错误提示", "此设备不支持拨打电话", "确定");
+                }
             }
 
         }

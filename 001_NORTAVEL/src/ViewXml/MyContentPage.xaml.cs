@@ -31,6 +31,7 @@ namespace NORTAVEL.ViewXml
             // A null or empty result both mean signed out.
             if(aa == null || aa.Count == 0)
             {
+                loginname.Text = "尚未登陆";
                 loginbtn.Text = "登录";
             }
             else

@@ -33,10 +33,15 @@ namespace NORTAVEL.ViewXml {
             await Navigation.PushAsync(new SharePage());
         }
 
-        private void ImageButton_KF_Clicked(object sender, EventArgs e) {
-            // Opens the system dialer prefilled; the user still places the call. Throws
-            // FeatureNotSupportedException on devices without a dialer.
-            PhoneDialer.Open("01000000000");
+        private async void ImageButton_KF_Clicked(object sender, EventArgs e) {
+            // Opens the system dialer prefilled; the user still places the call. A device without
+            // a dialer shows a message instead.
+            try {
+                PhoneDialer.Open("01000000000");
+            }
+            catch (FeatureNotSupportedException) {
+                await DisplayAlert("错误提示", "此设备不支持拨打电话", "确定");
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xamarin.Forms;
 
 namespace NORTAVEL.ViewXml
@@ -93,6 +94,14 @@ namespace NORTAVEL.ViewXml
             });
         }
 
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            //页面出栈后不再接收支付结果
+            if (!Navigation.NavigationStack.Contains(this))
+                MessagingCenter.Unsubscribe<object, System.Collections.Generic.IDictionary<string, string>>(this, "Payed");
+        }
+
         //支付宝付款
         void Button_Clicked_ZF(object sender, EventArgs e)
         {
@@ -111,9 +120,16 @@ namespace NORTAVEL.ViewXml
                 MessagingCenter.Send<object, string>(new object(), "Pay", orderString1);
             }
         }
-        void Button_Clicked_KF(object sender, EventArgs e)
+        async void Button_Clicked_KF(object sender, EventArgs e)
         {
-            Xamarin.Essentials.PhoneDialer.Open("01000000000");
+            try
+            {
+                Xamarin.Essentials.PhoneDialer.Open("01000000000");
+            }
+            catch (Xamarin.Essentials.FeatureNotSupportedException)
+            {
+                await DisplayAlert("错误提示", "此设备不支持拨打电话", "确定");
+            }
         }
         void Button_Clicked_GeRen(object sender, EventArgs e)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using NORTAVEL.Model;
 
@@ -51,6 +52,14 @@ namespace NORTAVEL.ViewXml
                     });
                 }
             });
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            //页面出栈后不再领券
+            if (!Navigation.NavigationStack.Contains(this))
+                MessagingCenter.Unsubscribe<object, bool>(this, PubSubMessage.ShareToTimeline2OK);
         }
 
         private async void redpack_click(object sender, EventArgs e)

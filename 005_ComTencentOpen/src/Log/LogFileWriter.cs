@@ -714,7 +714,7 @@ namespace Com.Tencent.Open.Log
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='INFO_AND_ABOVE']"
 		[Register ("INFO_AND_ABOVE")]
-		public const int InfoAndAbove = (int) 62;
+		public const int InfoAndAbove = (int) 60;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='VERBOSE']"
 		[Register ("VERBOSE")]

@@ -143,7 +143,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
             await Task.Run(async () =>
             {
 
-                while (djs > 0)
+                while (djs > 0 && b)
                 {
                     await Task.Delay(1000);
                     if (DaoJiShiLable.Text != "0" && b)
@@ -158,6 +158,13 @@ namespace NORTAVEL.ViewXml.PoPubPageView
 
                     }
                 }
+            });
+            //倒计时结束，可以重新获取验证码
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                DaoJiShiLable.Text = "60";
+                GetCodeButton.IsVisible = true;
+                DaoJiShiLable.IsVisible = false;
             });
         }
         /// <summary>

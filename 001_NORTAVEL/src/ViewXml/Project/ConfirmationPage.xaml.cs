@@ -59,6 +59,7 @@ namespace NORTAVEL.ViewXml.Project
                 var a = SendHttp.Get(MyApiHelper.getCards + "?phone=" + us[0].phone);
                 var cards = JsonConvert.DeserializeObject<List<CardModel>>(a.Body.ToString());
                 model.Cards = cards;
+                listCard = cards;
                 cardsPicker.BindingContext = model;
                 if (cards.Count == 0)
                 {
@@ -150,11 +151,11 @@ namespace NORTAVEL.ViewXml.Project
                 return;
             }
             string cardId = cardsId.Text;
-            SendHttp.EasyGet(MyApiHelper.getGanHa + "?Phone=" + u.Phone + "&ganha=" + "确认投资信息：app：客户：" + u.Name +
+            SendHttp.EasyGet(MyApiHelper.getGanHa + "?Phone=" + Uri.EscapeDataString(u.Phone) + "&ganha=" + Uri.EscapeDataString("确认投资信息：app：客户：" + u.Name +
                              "；手机号：" + u.Phone + "；身份证号：" + u.IdCard + "；联系地址：" + u.Address + "投资金额：" +
-                             u.Money + "万");
+                             u.Money + "万"));
             var yaosu =
-                SendHttp.EasyGet(App.apiKey + "/Project/ErYaoSu?name=" + u.Name + "&idNo=" + u.IdCard);
+                SendHttp.EasyGet(App.apiKey + "/Project/ErYaoSu?name=" + Uri.EscapeDataString(u.Name) + "&idNo=" + Uri.EscapeDataString(u.IdCard));
             if (yaosu != "1")
             {
                 await PopupNavigation.Instance.PopAllAsync();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using NORTAVEL.FormsLibrary;
 using NORTAVEL.ViewXml.My;
@@ -97,6 +98,14 @@ namespace NORTAVEL.ViewXml.Project
 
         }
 
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            //页面出栈后不再接收支付结果
+            if (!Navigation.NavigationStack.Contains(this))
+                MessagingCenter.Unsubscribe<object, IDictionary<string, string>>(this, "Payed");
+        }
+
         private void Button_Clicked_ZF(object sender, EventArgs e)
         {
             //判断平台
@@ -117,10 +126,17 @@ namespace NORTAVEL.ViewXml.Project
             }
         }
 
-        private void Button_Clicked_KF(object sender, EventArgs e)
+        private async void Button_Clicked_KF(object sender, EventArgs e)
         {
             //拨打电话
-            PhoneDialer.Open("01055501234");
+            try
+            {
+                PhoneDialer.Open("01055501234");
+            }
+            catch (FeatureNotSupportedException)
+            {
+                await DisplayAlert("错误提示", "此设备不支持拨打电话", "确定");
+            }
         }
 
         private void Button_Clicked_GeRen(object sender, EventArgs e)

@@ -51,15 +51,16 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		static void n_HandleNativeException (IntPtr jnienv, IntPtr native__this, int i, int i2, long j, long j2, IntPtr native_str, IntPtr native_str2, IntPtr native_str3, IntPtr native_str4, int i3, IntPtr native_str5, int i4, int i5, int i6, IntPtr native_str6, IntPtr native_str7)
 		{
 			global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			// Each string is copied into a new managed Java.Lang.String rather than wrapping the
-			// incoming handle, because the handle is only valid during this callback.
-			var str = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str, JniHandleOwnership.DoNotTransfer));
-			var str2 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str2, JniHandleOwnership.DoNotTransfer));
-			var str3 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str3, JniHandleOwnership.DoNotTransfer));
-			var str4 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str4, JniHandleOwnership.DoNotTransfer));
-			var str5 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str5, JniHandleOwnership.DoNotTransfer));
-			var str6 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str6, JniHandleOwnership.DoNotTransfer));
-			var str7 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str7, JniHandleOwnership.DoNotTransfer));
+			// Each string handle is wrapped without taking ownership: the wrapper keeps a global
+			// reference of its own, since the handle is only valid during this callback, and a null
+			// handle gives null.
+			var str = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str, JniHandleOwnership.DoNotTransfer);
+			var str2 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str2, JniHandleOwnership.DoNotTransfer);
+			var str3 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str3, JniHandleOwnership.DoNotTransfer);
+			var str4 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str4, JniHandleOwnership.DoNotTransfer);
+			var str5 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str5, JniHandleOwnership.DoNotTransfer);
+			var str6 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str6, JniHandleOwnership.DoNotTransfer);
+			var str7 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str7, JniHandleOwnership.DoNotTransfer);
 			__this.HandleNativeException (i, i2, j, j2, str, str2, str3, str4, i3, str5, i4, i5, i6, str6, str7);
 		}
 #pragma warning restore 0169
@@ -110,13 +111,13 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		static void n_HandleNativeException2 (IntPtr jnienv, IntPtr native__this, int i, int i2, long j, long j2, IntPtr native_str, IntPtr native_str2, IntPtr native_str3, IntPtr native_str4, int i3, IntPtr native_str5, int i4, int i5, int i6, IntPtr native_str6, IntPtr native_str7, IntPtr native_strArr)
 		{
 			global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var str = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str, JniHandleOwnership.DoNotTransfer));
-			var str2 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str2, JniHandleOwnership.DoNotTransfer));
-			var str3 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str3, JniHandleOwnership.DoNotTransfer));
-			var str4 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str4, JniHandleOwnership.DoNotTransfer));
-			var str5 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str5, JniHandleOwnership.DoNotTransfer));
-			var str6 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str6, JniHandleOwnership.DoNotTransfer));
-			var str7 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str7, JniHandleOwnership.DoNotTransfer));
+			var str = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str, JniHandleOwnership.DoNotTransfer);
+			var str2 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str2, JniHandleOwnership.DoNotTransfer);
+			var str3 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str3, JniHandleOwnership.DoNotTransfer);
+			var str4 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str4, JniHandleOwnership.DoNotTransfer);
+			var str5 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str5, JniHandleOwnership.DoNotTransfer);
+			var str6 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str6, JniHandleOwnership.DoNotTransfer);
+			var str7 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str7, JniHandleOwnership.DoNotTransfer);
 			// The array handle belongs to the Java caller, so it is wrapped without taking
 			// ownership, and the wrapper is disposed once its elements are copied into a managed
 			// array.
@@ -180,17 +181,17 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		static IntPtr n_PackageCrashDatas_x1 (IntPtr jnienv, IntPtr native__this, IntPtr native_str, IntPtr native_str2, long j, IntPtr native_str3, IntPtr native_str4, IntPtr native_str5, IntPtr native_str6, IntPtr native_str7, IntPtr native_str8, IntPtr native_str9, IntPtr native_str10, IntPtr native_str11, IntPtr native_bArr, IntPtr native_map, bool z, bool z2)
 		{
 			global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			var str = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str, JniHandleOwnership.DoNotTransfer));
-			var str2 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str2, JniHandleOwnership.DoNotTransfer));
-			var str3 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str3, JniHandleOwnership.DoNotTransfer));
-			var str4 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str4, JniHandleOwnership.DoNotTransfer));
-			var str5 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str5, JniHandleOwnership.DoNotTransfer));
-			var str6 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str6, JniHandleOwnership.DoNotTransfer));
-			var str7 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str7, JniHandleOwnership.DoNotTransfer));
-			var str8 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str8, JniHandleOwnership.DoNotTransfer));
-			var str9 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str9, JniHandleOwnership.DoNotTransfer));
-			var str10 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str10, JniHandleOwnership.DoNotTransfer));
-			var str11 = new Java.Lang.String (Android.Runtime.JNIEnv.GetString (native_str11, JniHandleOwnership.DoNotTransfer));
+			var str = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str, JniHandleOwnership.DoNotTransfer);
+			var str2 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str2, JniHandleOwnership.DoNotTransfer);
+			var str3 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str3, JniHandleOwnership.DoNotTransfer);
+			var str4 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str4, JniHandleOwnership.DoNotTransfer);
+			var str5 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str5, JniHandleOwnership.DoNotTransfer);
+			var str6 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str6, JniHandleOwnership.DoNotTransfer);
+			var str7 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str7, JniHandleOwnership.DoNotTransfer);
+			var str8 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str8, JniHandleOwnership.DoNotTransfer);
+			var str9 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str9, JniHandleOwnership.DoNotTransfer);
+			var str10 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str10, JniHandleOwnership.DoNotTransfer);
+			var str11 = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str11, JniHandleOwnership.DoNotTransfer);
 			// The map is wrapped without taking ownership because the handle is a local reference
 			// owned by the Java caller for the length of this callback.
 			var map = global::Java.Lang.Object.GetObject<global::Java.Util.IMap> (native_map, JniHandleOwnership.DoNotTransfer);
