@@ -130,22 +130,22 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		}
 #pragma warning restore 0169
 
-		IntPtr id_PackageCrashDatas_x1;
+		IntPtr id_PackageCrashDatas;
 
-		static Delegate cb_PackageCrashDatas_x1;
+		static Delegate cb_PackageCrashDatas;
 #pragma warning disable 0169
 		static Delegate _PackageCrashDatas_Connector ()
 		{
-			if (cb_PackageCrashDatas_x1 == null)
-				cb_PackageCrashDatas_x1 = JNINativeWrapper.CreateDelegate ((_JniMarshal_StringStringStringStringStringStringStringStringStringStringStringArrayBMapZZ_CrashDetailBean) n_PackageCrashDatas_x1);
-			return cb_PackageCrashDatas_x1;
+			if (cb_PackageCrashDatas == null)
+				cb_PackageCrashDatas = JNINativeWrapper.CreateDelegate ((_JniMarshal_StringStringStringStringStringStringStringStringStringStringStringArrayBMapZZ_CrashDetailBean) n_PackageCrashDatas);
+			return cb_PackageCrashDatas;
 		}
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Requires Review", "CA1416:Validate platform compatibility", Justification = "Generated")]
 		public unsafe CrashDetailBean PackageCrashDatas (Java.Lang.String? str, Java.Lang.String? str2, long j, Java.Lang.String? str3, Java.Lang.String? str4, Java.Lang.String? str5, Java.Lang.String? str6, Java.Lang.String? str7, Java.Lang.String? str8, Java.Lang.String? str9, Java.Lang.String? str10, Java.Lang.String? str11, byte[] bArr, global::Java.Util.IMap map, bool z, bool z2)
 		{
-			if (id_PackageCrashDatas_x1 == IntPtr.Zero)
-				id_PackageCrashDatas_x1 = JNIEnv.GetMethodID (class_ref, "packageCrashDatas", "(Ljava/lang/String;Ljava/lang/String;JLjava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;[BLjava/util/Map;ZZ)Lcom/tencent/bugly/crashreport/crash/CrashDetailBean;");
+			if (id_PackageCrashDatas == IntPtr.Zero)
+				id_PackageCrashDatas = JNIEnv.GetMethodID (class_ref, "packageCrashDatas", "(Ljava/lang/String;Ljava/lang/String;JLjava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;[BLjava/util/Map;ZZ)Lcom/tencent/bugly/crashreport/crash/CrashDetailBean;");
 			IntPtr native_bArr = JNIEnv.NewArray (bArr);
 			JValue* __args = stackalloc JValue [16];
 			__args [0] = new JValue (str);
@@ -164,7 +164,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 			__args [13] = new JValue (map);
 			__args [14] = new JValue (z);
 			__args [15] = new JValue (z2);
-			IntPtr __ret = JNIEnv.CallObjectMethod (Handle, id_PackageCrashDatas_x1, __args);
+			IntPtr __ret = JNIEnv.CallObjectMethod (Handle, id_PackageCrashDatas, __args);
 			// The byte array's local reference is dropped before the result is wrapped; the
 			// returned object is a separate reference and is unaffected.
 			JNIEnv.DeleteLocalRef (native_bArr);
@@ -178,7 +178,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Jni {
 		/// The byte array arrives as a raw handle like the other reference parameters, and is copied
 		/// into a managed array here.
 		/// </summary>
-		static IntPtr n_PackageCrashDatas_x1 (IntPtr jnienv, IntPtr native__this, IntPtr native_str, IntPtr native_str2, long j, IntPtr native_str3, IntPtr native_str4, IntPtr native_str5, IntPtr native_str6, IntPtr native_str7, IntPtr native_str8, IntPtr native_str9, IntPtr native_str10, IntPtr native_str11, IntPtr native_bArr, IntPtr native_map, bool z, bool z2)
+		static IntPtr n_PackageCrashDatas (IntPtr jnienv, IntPtr native__this, IntPtr native_str, IntPtr native_str2, long j, IntPtr native_str3, IntPtr native_str4, IntPtr native_str5, IntPtr native_str6, IntPtr native_str7, IntPtr native_str8, IntPtr native_str9, IntPtr native_str10, IntPtr native_str11, IntPtr native_bArr, IntPtr native_map, bool z, bool z2)
 		{
 			global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Jni.INativeExceptionHandler> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var str = global::Java.Lang.Object.GetObject<global::Java.Lang.String> (native_str, JniHandleOwnership.DoNotTransfer);
