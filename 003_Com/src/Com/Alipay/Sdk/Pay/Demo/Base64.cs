@@ -51,8 +51,8 @@ namespace Com.Alipay.Sdk.Pay.Demo {
 				// StartCreateInstance allocates the Java object, SetHandle takes over its local
 				// reference, and only then does FinishCreateInstance run the Java constructor
 				// against this peer.
-				var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__id.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

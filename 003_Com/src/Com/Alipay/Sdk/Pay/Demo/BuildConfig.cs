@@ -94,8 +94,8 @@ namespace Com.Alipay.Sdk.Pay.Demo {
 			// Allocation, handle hand-over and constructor call must run in this order, or
 			// FinishCreateInstance has no peer to bind to.
 			try {
-				var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__id.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

@@ -50,8 +50,8 @@ namespace Com.Alipay.Sdk.Pay.Demo.Util {
 			try {
 				// The Java object is allocated, its handle is taken over, and only then is its
 				// constructor run.
-				var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__id.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
