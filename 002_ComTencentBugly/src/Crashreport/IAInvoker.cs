@@ -48,7 +48,7 @@ namespace Com.Tencent.Bugly.Crashreport {
 
 		public IAInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -76,7 +76,7 @@ namespace Com.Tencent.Bugly.Crashreport {
 				id_setNativeIsAppForeground_Z = JNIEnv.GetMethodID (class_ref, "setNativeIsAppForeground", "(Z)Z");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_setNativeIsAppForeground_Z, __args);
+			return JNIEnv.CallBooleanMethod (Handle, id_setNativeIsAppForeground_Z, __args);
 		}
 	}
 }

@@ -48,7 +48,7 @@ namespace Com.Tencent.Bugly.Proguard {
 
 		public IOInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -74,7 +74,7 @@ namespace Com.Tencent.Bugly.Proguard {
 		{
 			if (id_a == IntPtr.Zero)
 				id_a = JNIEnv.GetMethodID (class_ref, "a", "()[B");
-			return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_a), JniHandleOwnership.TransferLocalRef, typeof (byte));
+			return (byte[]) JNIEnv.GetArray (JNIEnv.CallObjectMethod (Handle, id_a), JniHandleOwnership.TransferLocalRef, typeof (byte));
 		}
 
 		static Delegate cb_b;
@@ -98,7 +98,7 @@ namespace Com.Tencent.Bugly.Proguard {
 		{
 			if (id_b == IntPtr.Zero)
 				id_b = JNIEnv.GetMethodID (class_ref, "b", "()Ljava/lang/String;");
-			return JNIEnv.GetString (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_b), JniHandleOwnership.TransferLocalRef);
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_b), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static Delegate cb_c;
@@ -122,7 +122,7 @@ namespace Com.Tencent.Bugly.Proguard {
 		{
 			if (id_c == IntPtr.Zero)
 				id_c = JNIEnv.GetMethodID (class_ref, "c", "()Z");
-			return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_c);
+			return JNIEnv.CallBooleanMethod (Handle, id_c);
 		}
 	}
 }

@@ -48,7 +48,7 @@ namespace Com.Tencent.Bugly.Proguard {
 
 		public ITInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -76,7 +76,7 @@ namespace Com.Tencent.Bugly.Proguard {
 				id_a_Z = JNIEnv.GetMethodID (class_ref, "a", "(Z)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_a_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_a_Z, __args);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 			const string __id = "()V";
 			// A non-zero handle means this object is being built around an existing Java instance,
 			// so no new Java object is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 			try {
 				// StartCreateInstance builds the Java object, SetHandle takes ownership of its
@@ -119,8 +119,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				get {
 					// Field access is keyed by name plus JNI type code, so "a.J" reads a Java long
 					// field; changing the Java field type breaks this lookup at run time.
-					long __ret = _members.InstanceFields.GetInt64Value ("a.J", this);
-					return __ret;
+					return _members.InstanceFields.GetInt64Value ("a.J", this);
 				}
 				set {
 					try {
@@ -152,8 +151,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 			[global::Android.Runtime.Register ("c")]
 			public long C {
 				get {
-					long __ret = _members.InstanceFields.GetInt64Value ("c.J", this);
-					return __ret;
+					return _members.InstanceFields.GetInt64Value ("c.J", this);
 				}
 				set {
 					try {
@@ -206,7 +204,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				const string __id = "()V";
 				// Same guard as the outer constructor: a peer that already has a handle skips
 				// creating a second Java object.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 				try {
 					var __o = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), null);
@@ -283,7 +281,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				// The object's own class is cached as a global reference because method IDs below
 				// are resolved against it, and a local reference would be invalid once this native
 				// frame returns.
-				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+				IntPtr local_ref = global::Android.Runtime.JNIEnv.GetObjectClass (Handle);
 				this.class_ref = global::Android.Runtime.JNIEnv.NewGlobalRef (local_ref);
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (local_ref);
 			}
@@ -311,8 +309,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				string? p0 = global::Android.Runtime.JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 				string? p2 = global::Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 				string? p3 = global::Android.Runtime.JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
-				bool __ret = __this.A (p0, p1, p2, p3);
-				return __ret;
+				return __this.A (p0, p1, p2, p3);
 			}
 #pragma warning restore 0169
 
@@ -333,7 +330,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				__args [3] = new JValue (native_p3);
 				// The three Java strings are deleted only after the call returns; if
 				// CallBooleanMethod throws, these local references are not released in this frame.
-				bool __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_a_Ljava_lang_String_ILjava_lang_String_Ljava_lang_String_, __args);
+				bool __rm = JNIEnv.CallBooleanMethod (Handle, id_a_Ljava_lang_String_ILjava_lang_String_Ljava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p2);
 				JNIEnv.DeleteLocalRef (native_p3);
@@ -363,7 +360,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 					id_a_J = JNIEnv.GetMethodID (class_ref, "a", "(J)Z");
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				return JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_a_J, __args);
+				return JNIEnv.CallBooleanMethod (Handle, id_a_J, __args);
 			}
 
 			private static Delegate? cb_a_JJLjava_lang_String_;
@@ -379,8 +376,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 			{
 				global::Com.Tencent.Bugly.Crashreport.Crash.Anr.TraceFileHelper.IB __this = global::Java.Lang.Object.GetObject<global::Com.Tencent.Bugly.Crashreport.Crash.Anr.TraceFileHelper.IB> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 				string? p2 = global::Android.Runtime.JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
-				bool __ret = __this.A (p0, p1, p2);
-				return __ret;
+				return __this.A (p0, p1, p2);
 			}
 #pragma warning restore 0169
 
@@ -394,7 +390,7 @@ namespace Com.Tencent.Bugly.Crashreport.Crash.Anr {
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
 				__args [2] = new JValue (native_p2);
-				bool __rm = JNIEnv.CallBooleanMethod (((global::Java.Lang.Object) this).Handle, id_a_JJLjava_lang_String_, __args);
+				bool __rm = JNIEnv.CallBooleanMethod (Handle, id_a_JJLjava_lang_String_, __args);
 				JNIEnv.DeleteLocalRef (native_p2);
 				return __rm;
 			}
