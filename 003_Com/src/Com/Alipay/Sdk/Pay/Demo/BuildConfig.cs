@@ -12,27 +12,27 @@ namespace Com.Alipay.Sdk.Pay.Demo {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[Obsolete ("deprecated")]
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.alipay.sdk.pay.demo";
+		public const string ApplicationId = "com.alipay.sdk.pay.demo";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "debug";
+		public const string BuildType = "debug";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='LIBRARY_PACKAGE_NAME']"
 		[global::Android.Runtime.Register ("LIBRARY_PACKAGE_NAME")]
-		public const string LibraryPackageName = (string) "com.alipay.sdk.pay.demo";
+		public const string LibraryPackageName = "com.alipay.sdk.pay.demo";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 1;
+		public const int VersionCode = 1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0";
+		public const string VersionName = "1.0";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alipay.sdk.pay.demo']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[global::Android.Runtime.Register ("DEBUG")]
@@ -44,8 +44,7 @@ namespace Com.Alipay.Sdk.Pay.Demo {
 
 				// Goes through the class's static-field table, so the Java class is resolved
 				// before the first read.
-				var __rm = _members.StaticFields.GetBooleanValue (__id);
-				return __rm;
+				return _members.StaticFields.GetBooleanValue (__id);
 			}
 		}
 		/// <summary>
