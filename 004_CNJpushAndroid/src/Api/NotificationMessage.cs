@@ -29,7 +29,7 @@ namespace CN.Jpush.Android.Api {
 		public unsafe NotificationMessage () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			const string __id = "()V";
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 			try {
 				var __o = _members.InstanceMethods.StartCreateInstance (__id, this.GetType (), null);

@@ -144,8 +144,7 @@ namespace CN.Jpush.Android.Notifications
 			// string setters, there is no reference to create or release.
 			get {
 				const string __id = "J.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "J.I";
@@ -199,8 +198,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Flags {
 			get {
 				const string __id = "M.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "M.I";
@@ -216,8 +214,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Icon {
 			get {
 				const string __id = "N.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "N.I";
@@ -271,8 +268,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Badge {
 			get {
 				const string __id = "Q.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "Q.I";
@@ -289,8 +285,7 @@ namespace CN.Jpush.Android.Notifications
 			// "Z" is the JNI descriptor for a Java boolean.
 			get {
 				const string __id = "R.Z";
-				var __v = _members.InstanceFields.GetBooleanValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetBooleanValue (__id, this);
 			}
 			set {
 				const string __id = "R.Z";
@@ -306,8 +301,7 @@ namespace CN.Jpush.Android.Notifications
 		public bool IsOngoing {
 			get {
 				const string __id = "S.Z";
-				var __v = _members.InstanceFields.GetBooleanValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetBooleanValue (__id, this);
 			}
 			set {
 				const string __id = "S.Z";
@@ -380,8 +374,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Sequence {
 			get {
 				const string __id = "W.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "W.I";
@@ -397,8 +390,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Timeout {
 			get {
 				const string __id = "X.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "X.I";
@@ -414,8 +406,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Retry {
 			get {
 				const string __id = "Y.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "Y.I";
@@ -456,8 +447,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Duration {
 			get {
 				const string __id = "aA.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aA.I";
@@ -473,8 +463,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Width {
 			get {
 				const string __id = "aB.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aB.I";
@@ -490,8 +479,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Height {
 			get {
 				const string __id = "aC.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aC.I";
@@ -526,8 +514,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Level {
 			get {
 				const string __id = "aE.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aE.I";
@@ -544,8 +531,7 @@ namespace CN.Jpush.Android.Notifications
 			// "J" is a 64-bit Java long, so the full range of a C# long survives the round trip.
 			get {
 				const string __id = "aF.J";
-				long __v = _members.InstanceFields.GetInt64Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt64Value (__id, this);
 			}
 			set {
 				const string __id = "aF.J";
@@ -561,8 +547,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Color {
 			get {
 				const string __id = "aG.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aG.I";
@@ -578,8 +563,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Kind {
 			get {
 				const string __id = "aH.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aH.I";
@@ -652,8 +636,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Status {
 			get {
 				const string __id = "aL.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aL.I";
@@ -669,8 +652,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Total {
 			get {
 				const string __id = "aM.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aM.I";
@@ -686,8 +668,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Offset {
 			get {
 				const string __id = "aN.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aN.I";
@@ -703,8 +684,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Limit {
 			get {
 				const string __id = "aO.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aO.I";
@@ -721,8 +701,7 @@ namespace CN.Jpush.Android.Notifications
 			// "F" is a 32-bit Java float and maps one-to-one onto a C# float.
 			get {
 				const string __id = "aP.F";
-				var __v = _members.InstanceFields.GetSingleValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetSingleValue (__id, this);
 			}
 			set {
 				const string __id = "aP.F";
@@ -738,8 +717,7 @@ namespace CN.Jpush.Android.Notifications
 		public float Ratio {
 			get {
 				const string __id = "aQ.F";
-				var __v = _members.InstanceFields.GetSingleValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetSingleValue (__id, this);
 			}
 			set {
 				const string __id = "aQ.F";
@@ -795,8 +773,7 @@ namespace CN.Jpush.Android.Notifications
 			// stored bits 0xFF read back as -1.
 			get {
 				const string __id = "ac.B";
-				var __v = _members.InstanceFields.GetSByteValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetSByteValue (__id, this);
 			}
 			set {
 				const string __id = "ac.B";
@@ -853,8 +830,7 @@ namespace CN.Jpush.Android.Notifications
 		public long ExpireTime {
 			get {
 				const string __id = "af.J";
-				long __v = _members.InstanceFields.GetInt64Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt64Value (__id, this);
 			}
 			set {
 				const string __id = "af.J";
@@ -889,8 +865,7 @@ namespace CN.Jpush.Android.Notifications
 		public bool IsEnabled {
 			get {
 				const string __id = "ah.Z";
-				var __v = _members.InstanceFields.GetBooleanValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetBooleanValue (__id, this);
 			}
 			set {
 				const string __id = "ah.Z";
@@ -906,8 +881,7 @@ namespace CN.Jpush.Android.Notifications
 		public bool IsVisible {
 			get {
 				const string __id = "ai.Z";
-				var __v = _members.InstanceFields.GetBooleanValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetBooleanValue (__id, this);
 			}
 			set {
 				const string __id = "ai.Z";
@@ -923,8 +897,7 @@ namespace CN.Jpush.Android.Notifications
 		public long Timestamp {
 			get {
 				const string __id = "aj.J";
-				long __v = _members.InstanceFields.GetInt64Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt64Value (__id, this);
 			}
 			set {
 				const string __id = "aj.J";
@@ -942,8 +915,7 @@ namespace CN.Jpush.Android.Notifications
 			// field named "D" that backs Title, but here it names a type.
 			get {
 				const string __id = "ak.D";
-				var __v = _members.InstanceFields.GetDoubleValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetDoubleValue (__id, this);
 			}
 			set {
 				const string __id = "ak.D";
@@ -959,8 +931,7 @@ namespace CN.Jpush.Android.Notifications
 		public double Longitude {
 			get {
 				const string __id = "al.D";
-				var __v = _members.InstanceFields.GetDoubleValue (__id, this);
-				return __v;
+				return _members.InstanceFields.GetDoubleValue (__id, this);
 			}
 			set {
 				const string __id = "al.D";
@@ -1147,8 +1118,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Version {
 			get {
 				const string __id = "av.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "av.I";
@@ -1164,8 +1134,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Revision {
 			get {
 				const string __id = "aw.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "aw.I";
@@ -1181,8 +1150,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Attempts {
 			get {
 				const string __id = "ax.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "ax.I";
@@ -1198,8 +1166,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Delay {
 			get {
 				const string __id = "ay.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "ay.I";
@@ -1215,8 +1182,7 @@ namespace CN.Jpush.Android.Notifications
 		public int Window {
 			get {
 				const string __id = "az.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "az.I";
@@ -1233,8 +1199,7 @@ namespace CN.Jpush.Android.Notifications
 			// The lower-case field "d" is distinct from the field "D" that backs Title.
 			get {
 				const string __id = "d.I";
-				int __v = _members.InstanceFields.GetInt32Value (__id, this);
-				return __v;
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "d.I";
@@ -1371,7 +1336,7 @@ namespace CN.Jpush.Android.Notifications
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is sent to Java as a null reference.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("a.(Landroid/content/Context;)V", this, __args);
 			} finally {
 			}
@@ -1388,7 +1353,7 @@ namespace CN.Jpush.Android.Notifications
 				// The order of __args must follow the JNI signature: the context first, then the
 				// two strings.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				__args [1] = new JniArgumentValue (native_p1);
 				__args [2] = new JniArgumentValue (native_p2);
 				// This is a static call registered with an empty connector, so a managed subclass
