@@ -87,7 +87,7 @@ namespace Com.Tencent.Open.Log
 				JniArgumentValue* __args = stackalloc JniArgumentValue [9];
 				// A null file is passed to Java as a null reference, not rejected on the managed
 				// side.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				__args [1] = new JniArgumentValue (p1);
 				__args [2] = new JniArgumentValue (p2);
 				__args [3] = new JniArgumentValue (p3);
@@ -188,7 +188,7 @@ namespace Com.Tencent.Open.Log
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null managed file becomes a null Java argument. Whatever the Java side does
 				// with null is left to it.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 			}
@@ -468,8 +468,7 @@ namespace Com.Tencent.Open.Log
 			try {
 				// Primitive results need no reference cleanup, because an int crosses JNI by
 				// value.
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			} finally {
 			}
 		}
@@ -555,8 +554,7 @@ namespace Com.Tencent.Open.Log
 		{
 			const string __id = "f.()I";
 			try {
-				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, null);
 			} finally {
 			}
 		}
@@ -647,7 +645,7 @@ namespace Com.Tencent.Open.Log
 				__args [0] = new JniArgumentValue (p0);
 				// The thread is declared non-nullable, but a null is still marshaled as a Java
 				// null reference.
-				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
 				__args [2] = new JniArgumentValue (p2);
 				__args [3] = new JniArgumentValue (native_p3);
 				__args [4] = new JniArgumentValue (native_p4);
@@ -674,59 +672,59 @@ namespace Com.Tencent.Open.Log
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ABOVE_DEBUG']"
 		[Register ("ABOVE_DEBUG")]
-		public const int AboveDebug = (int) 60;
+		public const int AboveDebug = 60;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ABOVE_INFO']"
 		[Register ("ABOVE_INFO")]
-		public const int AboveInfo = (int) 56;
+		public const int AboveInfo = 56;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ABOVE_VERBOSE']"
 		[Register ("ABOVE_VERBOSE")]
-		public const int AboveVerbose = (int) 62;
+		public const int AboveVerbose = 62;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ABOVE_WARN']"
 		[Register ("ABOVE_WARN")]
-		public const int AboveWarn = (int) 48;
+		public const int AboveWarn = 48;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ALL']"
 		[Register ("ALL")]
-		public const int All = (int) 63;
+		public const int All = 63;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ASSERT']"
 		[Register ("ASSERT")]
-		public const int Assert = (int) 32;
+		public const int Assert = 32;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		public const int Debug = (int) 2;
+		public const int Debug = 2;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='DEBUG_AND_ABOVE']"
 		[Register ("DEBUG_AND_ABOVE")]
-		public const int DebugAndAbove = (int) 62;
+		public const int DebugAndAbove = 62;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='ERROR']"
 		[Register ("ERROR")]
-		public const int Error = (int) 16;
+		public const int Error = 16;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='INFO']"
 		[Register ("INFO")]
-		public const int Info = (int) 4;
+		public const int Info = 4;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='INFO_AND_ABOVE']"
 		[Register ("INFO_AND_ABOVE")]
-		public const int InfoAndAbove = (int) 60;
+		public const int InfoAndAbove = 60;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='VERBOSE']"
 		[Register ("VERBOSE")]
-		public const int Verbose = (int) 1;
+		public const int Verbose = 1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='WARN']"
 		[Register ("WARN")]
-		public const int Warn = (int) 8;
+		public const int Warn = 8;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.tencent.open.log']/class[@name='TraceLevel']/field[@name='WARN_AND_ABOVE']"
 		[Register ("WARN_AND_ABOVE")]
-		public const int WarnAndAbove = (int) 56;
+		public const int WarnAndAbove = 56;
 
 		/// <summary>
 		/// The internal constructor keeps code outside this assembly from deriving from the
