@@ -193,7 +193,7 @@ namespace NORTAVEL.ViewXml.Project
                     IDictionary<string, string> dic =
                         JsonConvert.DeserializeObject<IDictionary<string, string>>(
                             SendHttp.Get(MyApiHelper.getOrder + "?AppId=1&OrderId=" + JArry["Body"]["id"] + "&Subject=抢投项目&Body=星河资本在线项目款支付&TotalAmount=" + mon).Body.ToString());
-                    await Navigation.PushAsync(new EaginPage(JArry["Body"]["url"].ToString(), dic["orderString"].ToString())
+                    await Navigation.PushAsync(new ESignPage(JArry["Body"]["url"].ToString(), dic["orderString"].ToString())
                     {
                         BindingContext = new { url = JArry["Body"]["url"].ToString(), order = dic["orderString"].ToString() }
                     });

@@ -6,10 +6,10 @@ using NORTAVEL.ViewXml.My;
 namespace NORTAVEL.ViewXml.Project
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public partial class EaginPage : ContentPage
+    public partial class ESignPage : ContentPage
     {
         public string orderString1 = "";
-        public EaginPage(String a, string orderString)
+        public ESignPage(String url, string orderString)
         {
             InitializeComponent();
             // Kept so the payment page opened on navigation receives it.
