@@ -110,9 +110,7 @@ namespace NORTAVEL.ViewModel
                     var result = await Task.Run(() => AdminLogin(userName, vcode));
                     if (!result)
                     {
-                        var text = "失败!";
-
-                        ValidateMsg = text;
+                        ValidateMsg = "失败!";
                     }
                     else
                     {
@@ -207,8 +205,7 @@ namespace NORTAVEL.ViewModel
 
                     else
                     {
-                        var text = "登录失败!";
-                        ValidateMsg = text;
+                        ValidateMsg = "登录失败!";
                     }
                 }
             }
@@ -229,22 +226,22 @@ namespace NORTAVEL.ViewModel
         /// </summary>
         private bool AdminLogin(string phone, string vcode)
         {
-            string value =MyApiHelper.getLogin;//接口地址
+            string url =MyApiHelper.getLogin;//接口地址
             //发http请求
 
             JObject json = new JObject();
             json.Add("appId", 1);
             json.Add("cardNo", phone);
             json.Add("vCode", vcode);
-            string dataJison = json.ToString();
+            string dataJson = json.ToString();
             string jsonType = "application/json";
-            string content = SendHttp.Post(value, null, dataJison, jsonType);
+            string content = SendHttp.Post(url, null, dataJson, jsonType);
             if (!string.IsNullOrEmpty(content))
             {
 
 
-                JObject jsonStr = (JObject)JsonConvert.DeserializeObject(content);
-                if (jsonStr["StatusCode"].ToString() == "0")
+                JObject reply = (JObject)JsonConvert.DeserializeObject(content);
+                if (reply["StatusCode"].ToString() == "0")
                 {
 
                     return true;

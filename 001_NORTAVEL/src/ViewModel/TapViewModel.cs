@@ -34,11 +34,9 @@ namespace NORTAVEL.ViewModel
         async void OnTapped(object obj)
         {
             taps++;
-            NewModel n = (NewModel)obj;
-
             await navigation1.PushAsync(new NewDetailPage
             {
-                BindingContext = n
+                BindingContext = (NewModel)obj
             });
 
         }

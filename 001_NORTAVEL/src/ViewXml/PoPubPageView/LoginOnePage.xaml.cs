@@ -18,7 +18,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
     public partial class LoginOnePage : Rg.Plugins.Popup.Pages.PopupPage
     {
         private LoginViewModel ViewModel;
-        public LoginOnePage(Page p1=null, INavigation n1=null,string a1="")
+        public LoginOnePage(Page page=null, INavigation navigation=null,string successPush="")
         {
             #region 当前系统的绑定
             if (ViewModel == null)
@@ -26,9 +26,9 @@ namespace NORTAVEL.ViewXml.PoPubPageView
                 ViewModel = new LoginViewModel();
             }
             BindingContext = ViewModel;
-            ViewModel.Navigation = n1;
-            ViewModel.SuccessPush = a1;
-            ViewModel.Mpage = p1;
+            ViewModel.Navigation = navigation;
+            ViewModel.SuccessPush = successPush;
+            ViewModel.Mpage = page;
             #endregion
             InitializeComponent();
         }
@@ -41,7 +41,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
         protected override void OnDisappearing()
         {
             // Invoked after an animation disappearing
-            b = false;
+            countdownActive = false;
             base.OnDisappearing();
            
         }
@@ -103,7 +103,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
         }
        
         //获取验证码
-        private async void Button_Clicked_GetVCode1(object sender, EventArgs e)
+        private async void Button_Clicked_GetVCode(object sender, EventArgs e)
         {
             string phone = entryUserName.Text;
             if (string.IsNullOrEmpty(phone))
@@ -143,10 +143,10 @@ namespace NORTAVEL.ViewXml.PoPubPageView
             await Task.Run(async () =>
             {
 
-                while (djs > 0 && b)
+                while (djs > 0 && countdownActive)
                 {
                     await Task.Delay(1000);
-                    if (DaoJiShiLable.Text != "0" && b)
+                    if (DaoJiShiLable.Text != "0" && countdownActive)
                     {
                         Device.BeginInvokeOnMainThread(() =>
                         {
@@ -174,40 +174,39 @@ namespace NORTAVEL.ViewXml.PoPubPageView
         /// <returns></returns>
         private async Task SendPhone(string phone)
         {
-            string input = MyApiHelper.getInsideVcodeLanding;
-            var v4 = new Newtonsoft.Json.Linq.JObject();
-            v4.Add("AppId", 1);
-            v4.Add("Phone", phone);
-            input += "?Phone=" + phone + "&AppId=" + 1;
-            var timeString = System.DateTime.Now;
-            timeString = timeString.ToUniversalTime();
-            string timestamp = ((timeString.Ticks - 621355968000000000) / 10000000).ToString();
+            string url = MyApiHelper.getInsideVcodeLanding;
+            var signParams = new Newtonsoft.Json.Linq.JObject();
+            signParams.Add("AppId", 1);
+            signParams.Add("Phone", phone);
+            url += "?Phone=" + phone + "&AppId=" + 1;
+            var utcNow = System.DateTime.Now.ToUniversalTime();
+            string timestamp = ((utcNow.Ticks - 621355968000000000) / TimeSpan.TicksPerSecond).ToString();
             byte[] randomBytes = new byte[4];
             using (var rng = RandomNumberGenerator.Create())
             {
                 rng.GetBytes(randomBytes);
             }
             string nonce = (BitConverter.ToUInt32(randomBytes, 0) % 1000000).ToString();
-            string signatureNonce = "SIGNATURE_SECRET_PLACEHOLDER";
-            System.Text.StringBuilder JsonStr = new System.Text.StringBuilder();
-            string text2 = "";
-            if (v4 != null)
+            string signatureSecret = "SIGNATURE_SECRET_PLACEHOLDER";
+            System.Text.StringBuilder paramBuilder = new System.Text.StringBuilder();
+            string paramText = "";
+            if (signParams != null)
             {
-                foreach (KeyValuePair<string, JToken> pair in v4)
+                foreach (KeyValuePair<string, JToken> pair in signParams)
                 {
-                    JsonStr.Append(pair.Key).Append(pair.Value);
+                    paramBuilder.Append(pair.Key).Append(pair.Value);
                 }
-                text2 = JsonStr.ToString();
-                text2 = text2.Replace(" ", "");
+                paramText = paramBuilder.ToString();
+                paramText = paramText.Replace(" ", "");
             }
-            string bodyStr = GetMd5Hash(string.Concat(timestamp + nonce + signatureNonce + text2));
-            var v7 = new Dictionary<string, string>();
-            v7.Add("timestamp", timestamp);
-            v7.Add("nonce", nonce);
-            v7.Add("signature", bodyStr);
+            string signature = GetMd5Hash(timestamp + nonce + signatureSecret + paramText);
+            var headers = new Dictionary<string, string>();
+            headers.Add("timestamp", timestamp);
+            headers.Add("nonce", nonce);
+            headers.Add("signature", signature);
             string ContentType = "application/json";
 
-            var r = SendHttp.Get(input, v7, ContentType);
+            var r = SendHttp.Get(url, headers, ContentType);
             if (r.StatusCode == 0)
             {
                 //服务器成功才记到数据库里
@@ -228,7 +227,7 @@ namespace NORTAVEL.ViewXml.PoPubPageView
             int djs = 60;
             Device.StartTimer(TimeSpan.FromMilliseconds(1000), () =>
             {
-                if (DaoJiShiLable.Text != "0" && b)
+                if (DaoJiShiLable.Text != "0" && countdownActive)
                 {
                     djs--;
                     DaoJiShiLable.Text = djs.ToString();
@@ -237,11 +236,11 @@ namespace NORTAVEL.ViewXml.PoPubPageView
                 }
                 else
                 {
-                    b = false;
+                    countdownActive = false;
                     GetCodeButton.IsVisible = true;
                     DaoJiShiLable.IsVisible = false;
                 }
-                return b;
+                return countdownActive;
             });
         }
 
@@ -268,10 +267,9 @@ namespace NORTAVEL.ViewXml.PoPubPageView
                 return to;
             });
         }
-        private bool b = true;
+        private bool countdownActive = true;
         public static string GetMd5Hash(string input)
         {
-            string sSource = String.Empty;
             MD5 md5Hash = MD5.Create();
             // Convert the input string to a byte array and compute the hash. 
             byte[] data = md5Hash.ComputeHash(Encoding.Default.GetBytes(input));
