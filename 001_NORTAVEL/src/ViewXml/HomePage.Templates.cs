@@ -131,10 +131,9 @@ namespace NORTAVEL.ViewXml
                 
                 count = count + 1;
             }
-            double t = RowHight;
             // Height is count × (RowHight + 10) plus a fixed 95. For example, 4 items at RowHight
             // 100 give 4 × 110 + 95 = 535.
-            listView.HeightRequest = t*count+10*count+75+20;
+            listView.HeightRequest = RowHight*count+10*count+75+20;
         }
 
 

@@ -91,9 +91,9 @@ namespace NORTAVEL.ViewXml
                     }
                 }
             });
-            string tokens = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "yinsi.txt");
+            string yinsiPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "yinsi.txt");
 
-            if (System.IO.File.Exists(tokens) == false || (System.IO.File.ReadAllText(tokens) != "1"))
+            if (System.IO.File.Exists(yinsiPath) == false || (System.IO.File.ReadAllText(yinsiPath) != "1"))
             {
                 Device.BeginInvokeOnMainThread(async () =>
                 {
@@ -105,9 +105,8 @@ namespace NORTAVEL.ViewXml
             activityIndicator.IsRunning = true;
             activityIndicator.IsVisible = true;
 
-            var HomeViewModel = new HomeModel();
-            BindingContext = HomeViewModel;
-            SizeChanged += MainPage_SizeChanged;
+            BindingContext = new HomeModel();
+            SizeChanged += HomePage_SizeChanged;
 
             MessagingCenter.Subscribe<object, bool>(this, PubSubMessage.ShareToTimelineOK, (sender, args) =>
             {
@@ -115,14 +114,14 @@ namespace NORTAVEL.ViewXml
                 {
                     return;
                 }
-                var jsonString = new JObject();
-                jsonString.Add("AlertText", "恭喜您，获得100元大红包!");
-                jsonString.Add("Phone", myUserModel[0].phone);
-                jsonString.Add("AlertTitle", "分享通知");
-                jsonString.Add("IsApnsProduction", "true");
-                jsonString.Add("Type", "1");
+                var pushBody = new JObject();
+                pushBody.Add("AlertText", "恭喜您，获得100元大红包!");
+                pushBody.Add("Phone", myUserModel[0].phone);
+                pushBody.Add("AlertTitle", "分享通知");
+                pushBody.Add("IsApnsProduction", "true");
+                pushBody.Add("Type", "1");
                 var content_type = "application/json";
-                var responseText = SendHttp.Post(MyApiHelper.sendPostPush, null, jsonString.ToString(), content_type);
+                SendHttp.Post(MyApiHelper.sendPostPush, null, pushBody.ToString(), content_type);
 
 
                 var send = SendHttp.Get(MyApiHelper.addUserCardsTest1 + myUserModel[0].phone, null);
@@ -143,7 +142,7 @@ namespace NORTAVEL.ViewXml
 
 
        
-        private async void MainPage_SizeChanged(object sender, EventArgs e)
+        private async void HomePage_SizeChanged(object sender, EventArgs e)
         {
             JpushModelClass model = App.Paras;
             if (model != null)
@@ -155,10 +154,10 @@ namespace NORTAVEL.ViewXml
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
-                            NewModel v_Active = await App.Database.GetNewsAsync(Convert.ToInt32(model.Id));
+                            NewModel news = await App.Database.GetNewsAsync(Convert.ToInt32(model.Id));
                             await this.Navigation.PushAsync(new NewDetailPage
                             {
-                                BindingContext = v_Active
+                                BindingContext = news
                             });
                         });
                     }
@@ -221,10 +220,8 @@ namespace NORTAVEL.ViewXml
             {
                 await DisplayAlert("网络提醒", "网络状态不好，请检查网络！", "确定");
             }
-            ListView gnewslist = Hnewslist;
-            List<NewModel> gnewsModel = await App.Database.GetNewsAsync(10, 0);
-            gnewslist.ItemsSource = gnewsModel;
-            gnewslist.setListViewHightAuto(195);
+            Hnewslist.ItemsSource = await App.Database.GetNewsAsync(10, 0);
+            Hnewslist.setListViewHightAuto(195);
 
 
             if (banner_isrun == false)
@@ -307,19 +304,19 @@ namespace NORTAVEL.ViewXml
         private async void Button_Clicked_News_Detail(object sender, EventArgs e)
         {
             var itemid = ((Button)sender).CommandParameter;
-            NewModel v_Active = await App.Database.GetNewsAsync(Convert.ToInt32(itemid.ToString()));
+            NewModel news = await App.Database.GetNewsAsync(Convert.ToInt32(itemid.ToString()));
             await this.Navigation.PushAsync(new NewDetailPage
             {
-                BindingContext = v_Active
+                BindingContext = news
             });
         }
         private async void ImgButton_Clicked_News_Detail(object sender, EventArgs e)
         {
             var itemid = ((ImageButton)sender).CommandParameter;
-            NewModel v_Active = await App.Database.GetNewsAsync(Convert.ToInt32(itemid.ToString()));
+            NewModel news = await App.Database.GetNewsAsync(Convert.ToInt32(itemid.ToString()));
             await this.Navigation.PushAsync(new NewDetailPage
             {
-                BindingContext = v_Active
+                BindingContext = news
             });
         }
         private async void Button_Clicked_Project_Detail(object sender, EventArgs e)
@@ -412,10 +409,10 @@ namespace NORTAVEL.ViewXml
             var itemid = ((ImageButton)sender).CommandParameter;
             if (itemid.ToString() == "1")
             {
-                NewModel v_Active = await App.Database.GetNewsAsync(2116);
+                NewModel news = await App.Database.GetNewsAsync(2116);
                 await this.Navigation.PushAsync(new NewDetailPage
                 {
-                    BindingContext = v_Active
+                    BindingContext = news
                 });
             }
         }
@@ -441,27 +438,27 @@ namespace NORTAVEL.ViewXml
             }
             await this.Navigation.PushAsync(new ProjectDetailPage(26));
         }
-        private async void ImageButton_Clicked(object sender, EventArgs e)
+        private async void ImageButton_Clicked_ChengGong(object sender, EventArgs e)
         {
             await this.Navigation.PushAsync(new ChengGongPage());
         }
-        private async void ImageButton_Clicked_1(object sender, EventArgs e)
+        private async void ImageButton_Clicked_QTProject(object sender, EventArgs e)
         {
             await this.Navigation.PushAsync(new QTProjectPage());
         }
-        private async void ImageButton_Clicked_2(object sender, EventArgs e)
+        private async void ImageButton_Clicked_MiJi(object sender, EventArgs e)
         {
             await this.Navigation.PushAsync(new MiJiPage());
         }
-        private async void ImageButton_Clicked_3(object sender, EventArgs e)
+        private async void ImageButton_Clicked_AnQuan(object sender, EventArgs e)
         {
             await this.Navigation.PushAsync(new Pro_AnQuan());
         }
-        private async void ImageButton_Clicked_4(object sender, EventArgs e)
+        private async void ImageButton_Clicked_LiuCheng(object sender, EventArgs e)
         {
             await this.Navigation.PushAsync(new Pro_LiuCheng());
         }
-        private async void ImageButton_Clicked_5(object sender, EventArgs e)
+        private async void ImageButton_Clicked_MyContent(object sender, EventArgs e)
         {
             if (await tc())
             {
@@ -479,7 +476,7 @@ namespace NORTAVEL.ViewXml
             return true;
         }
 
-        private async void ImageButton_Clicked_6(object sender, EventArgs e)
+        private async void ImageButton_Clicked_KeFu(object sender, EventArgs e)
         {
             if (await DisplayAlert("拨打电话", "您将要拨打示例公司电话，是否前往？", "前往", "关闭"))
             {

@@ -27,16 +27,16 @@ namespace NORTAVEL.ViewXml
         protected override async void OnAppearing()
         {
             base.OnAppearing();
-            var aa=await App.Database.GetUserLogin();
+            var userlist=await App.Database.GetUserLogin();
             // A null or empty result both mean signed out.
-            if(aa == null || aa.Count == 0)
+            if(userlist == null || userlist.Count == 0)
             {
                 loginname.Text = "尚未登陆";
                 loginbtn.Text = "登录";
             }
             else
             {
-                loginname.Text = aa[0].phone;
+                loginname.Text = userlist[0].phone;
                 loginbtn.Text = "退出";
             }
         }
@@ -46,8 +46,8 @@ namespace NORTAVEL.ViewXml
         /// </summary>
         public async Task<bool> tc()
         {
-            var aa = await App.Database.GetUserLogin();
-            if (aa == null || aa.Count == 0)
+            var userlist = await App.Database.GetUserLogin();
+            if (userlist == null || userlist.Count == 0)
             {
                 await PopupNavigation.Instance.PushAsync(new LoginOnePage(this, Navigation, "myContent"));
                 return false;
@@ -57,7 +57,7 @@ namespace NORTAVEL.ViewXml
                 return true;
             }
         }
-        async void ViewCell_Tapped(object sender, EventArgs e)
+        async void ViewCell_Tapped_TZRecord(object sender, EventArgs e)
         {
             if (await tc())
             {

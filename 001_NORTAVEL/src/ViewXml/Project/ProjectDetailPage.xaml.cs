@@ -17,7 +17,7 @@ namespace NORTAVEL.ViewXml.Project
             pid = id;
             InitializeComponent();
         }
-        private async void ImageButton_Clicked(object sender, EventArgs e)
+        private async void ImageButton_Clicked_JieShao(object sender, EventArgs e)
         {
             Model.NewModel item = new Model.NewModel();
             // Only project ids 21, 25 and 26 have an introduction article; any other id keeps the
@@ -37,22 +37,22 @@ namespace NORTAVEL.ViewXml.Project
             await Navigation.PushAsync(new NewDetailPage { BindingContext = item });
         }
 
-        private async void ImageButton_Clicked_1(object sender, EventArgs e)
+        private async void ImageButton_Clicked_JiHua(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new Pro_JiHuaPage(pid));
         }
 
-        private async void ImageButton_Clicked_2(object sender, EventArgs e)
+        private async void ImageButton_Clicked_ZuiXin(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new Pro_ZuiXinPage(pid));
         }
 
-        private async void ImageButton_Clicked_3(object sender, EventArgs e)
+        private async void ImageButton_Clicked_HangYe(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new Pro_HangYePage(pid));
         }
 
-        private async void ImageButton_Clicked_4(object sender, EventArgs e)
+        private async void ImageButton_Clicked_HT(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new HTPage(pid));
         }
