@@ -23,10 +23,10 @@ namespace NORTAVEL.ViewXml
 
             // Results arrive as a "Payed" message rather than a return value. The dictionary must
             // hold "resultStatus", because its indexer throws when the key is absent.
-            MessagingCenter.Subscribe<object, System.Collections.Generic.IDictionary<string, string>>(this, "Payed", (sender, sArray) =>
+            MessagingCenter.Subscribe<object, System.Collections.Generic.IDictionary<string, string>>(this, "Payed", (sender, result) =>
             {
 
-                if (sArray["resultStatus"] == "9000")
+                if (result["resultStatus"] == "9000")
                 {
                     // The message may arrive off the UI thread, and alerts and navigation must run
                     // on it.
@@ -40,42 +40,42 @@ namespace NORTAVEL.ViewXml
                         }
                     });
                 }
-                else  if (sArray["resultStatus"] == "8000")
+                else  if (result["resultStatus"] == "8000")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await DisplayAlert("支付提醒", "正在处理中", "确定");
                     });
                 }
-                else if (sArray["resultStatus"] == "4000")
+                else if (result["resultStatus"] == "4000")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await DisplayAlert("支付提醒", "订单支付失败", "确定");
                     });
                 }
-                else if (sArray["resultStatus"] == "5000")
+                else if (result["resultStatus"] == "5000")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await DisplayAlert("支付提醒", "重复请求", "确定");
                     });
                 }
-                else if (sArray["resultStatus"] == "6001")
+                else if (result["resultStatus"] == "6001")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await DisplayAlert("支付提醒", "用户中途取消", "确定");
                     });
                 }
-                else if (sArray["resultStatus"] == "6002")
+                else if (result["resultStatus"] == "6002")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {
                         await DisplayAlert("支付提醒", "网络链接错误", "确定");
                     });
                 }
-                else if (sArray["resultStatus"] == "6004")
+                else if (result["resultStatus"] == "6004")
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                     {

@@ -33,7 +33,7 @@ namespace NORTAVEL.ViewXml
                 myJsonItem.Add("Type", "1");
                 String paramss = myJsonItem.ToString();
                 String contentType = "application/json";
-                var res1 = SendHttp.Post(MyApiHelper.sendPostPush, null, paramss, contentType);
+                SendHttp.Post(MyApiHelper.sendPostPush, null, paramss, contentType);
 
                 var dataresult = SendHttp.Get(MyApiHelper.addUserCardsTest1 + myUserModel[0].phone, null, null);
                 if (dataresult.Body.ToString() == "0")

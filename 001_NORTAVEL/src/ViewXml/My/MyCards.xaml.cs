@@ -43,13 +43,13 @@ namespace NORTAVEL.ViewXml.My
                 return;
             }
             string Url = MyApiHelper.getCards + "?phone=" + userinfo[0].phone;
-            AppReturnModel httpClient = SendHttp.Get(Url, null, null);
-            List<CardModel> card = JsonConvert.DeserializeObject<List<CardModel>>(httpClient.Body.ToString());
-            cardList = card;
-            Cardlist.ItemsSource = card;
+            AppReturnModel reply = SendHttp.Get(Url, null, null);
+            List<CardModel> cards = JsonConvert.DeserializeObject<List<CardModel>>(reply.Body.ToString());
+            cardList = cards;
+            Cardlist.ItemsSource = cards;
             // An empty list shows the share prompt. Both branches reset it, because the page is
             // reused across appearances.
-            if (card.Count == 0)
+            if (cards.Count == 0)
             {
                 meiyou.IsVisible = true;
             }

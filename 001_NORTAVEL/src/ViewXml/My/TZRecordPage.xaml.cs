@@ -45,14 +45,14 @@ namespace NORTAVEL.ViewXml.My
                 return;
             }
             
-            var usercontent = Get(getTZRecords + "?phone=" +loginModels[0].phone);
+            var reply = Get(getTZRecords + "?phone=" +loginModels[0].phone);
             //转换
-            List<TZRecordModel> user = JsonConvert.DeserializeObject<List<TZRecordModel>>(usercontent.Body.ToString());
-            tzList = user;
-            Recordlist.ItemsSource = user;
+            List<TZRecordModel> records = JsonConvert.DeserializeObject<List<TZRecordModel>>(reply.Body.ToString());
+            tzList = records;
+            Recordlist.ItemsSource = records;
              
             // An empty list shows the invitation to invest in place of records.
-            if(user.Count==0)
+            if(records.Count==0)
             {
                 meiyou.IsVisible = true;
             }
@@ -77,9 +77,9 @@ namespace NORTAVEL.ViewXml.My
                 // to the payment page.
                 int id = Convert.ToInt32(((Button)sender).CommandParameter);
            
-                var usercontent = Get(getOrderForId + "?id=" + id);
-                IDictionary<string, string> user = JsonConvert.DeserializeObject<IDictionary<string, string>>(usercontent.Body.ToString());
-                await Navigation.PushAsync(new Pay2Page(user["orderString"].ToString()));
+                var reply = Get(getOrderForId + "?id=" + id);
+                IDictionary<string, string> order = JsonConvert.DeserializeObject<IDictionary<string, string>>(reply.Body.ToString());
+                await Navigation.PushAsync(new Pay2Page(order["orderString"].ToString()));
         }
         async void Button_Clicked_TZ(object sender, EventArgs e)
         {

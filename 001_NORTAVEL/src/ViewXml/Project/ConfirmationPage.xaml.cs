@@ -15,7 +15,7 @@ namespace NORTAVEL.ViewXml.Project
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfirmationPage : ContentPage
     {
-        UserDetail u = new UserDetail();
+        UserDetail userDetail = new UserDetail();
         int pid = 21;
         List<CardModel> listCard = new List<CardModel>();
         public ConfirmationPage(int id = 21)
@@ -39,25 +39,25 @@ namespace NORTAVEL.ViewXml.Project
         public async void getdata()
         {
             
-            var us = await App.Database.GetUserLogin();
-            if (us == null || us.Count == 0)
+            var userlist = await App.Database.GetUserLogin();
+            if (userlist == null || userlist.Count == 0)
             {
                 await PopupNavigation.Instance.PushAsync(new LoginOnePage(null, null, ""));
             }
             else
             {
-                var ss = SendHttp.Get(App.apiKey + "/api/MyApi/GetUserModel?phone=" + us[0].phone);
+                var userReply = SendHttp.Get(App.apiKey + "/api/MyApi/GetUserModel?phone=" + userlist[0].phone);
 
 
-                u = JsonConvert.DeserializeObject<UserDetail>(ss.Body.ToString());
+                userDetail = JsonConvert.DeserializeObject<UserDetail>(userReply.Body.ToString());
                 if (pid == 26)
                 {
-                    u.Money = 2;
+                    userDetail.Money = 2;
                 }
-                MyView.BindingContext = u;
+                MyView.BindingContext = userDetail;
                 var model = new CardsPageViewModel();
-                var a = SendHttp.Get(MyApiHelper.getCards + "?phone=" + us[0].phone);
-                var cards = JsonConvert.DeserializeObject<List<CardModel>>(a.Body.ToString());
+                var cardsReply = SendHttp.Get(MyApiHelper.getCards + "?phone=" + userlist[0].phone);
+                var cards = JsonConvert.DeserializeObject<List<CardModel>>(cardsReply.Body.ToString());
                 model.Cards = cards;
                 listCard = cards;
                 cardsPicker.BindingContext = model;
@@ -71,8 +71,8 @@ namespace NORTAVEL.ViewXml.Project
                     myYHQ.IsVisible = false;
                     myPicker.IsVisible = true;
                 }
-                var cc = SendHttp.EasyGet(MyApiHelper.getCheckPayState + "?phone=" + us[0].phone);
-                if (cc != "0")
+                var payState = SendHttp.EasyGet(MyApiHelper.getCheckPayState + "?phone=" + userlist[0].phone);
+                if (payState != "0")
                 {
                     bool answer = await DisplayAlert("支付提醒", "您还有未支付的订单，请及时付款，避免额度释放", "确定", "关闭");
                     if (answer)
@@ -97,82 +97,81 @@ namespace NORTAVEL.ViewXml.Project
         async void OnSaveButtonClicked(object sender, EventArgs e)
         {
             await PopupNavigation.Instance.PushAsync(new LoadingPage());
-            var that = this;
             IsEnabled = false;
-            that.IsVisible = false;
-            if (string.IsNullOrEmpty(u.Phone))
+            IsVisible = false;
+            if (string.IsNullOrEmpty(userDetail.Phone))
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("请输入手机号");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
-            if (u.Phone.Length != 11)
+            if (userDetail.Phone.Length != 11)
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("手机号格式不正确");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
-            if (string.IsNullOrEmpty(u.Name))
+            if (string.IsNullOrEmpty(userDetail.Name))
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("请填写姓名");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
-            if (string.IsNullOrEmpty(u.IdCard))
+            if (string.IsNullOrEmpty(userDetail.IdCard))
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("请填写身份证号");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
 
-            if (string.IsNullOrEmpty(u.Address))
+            if (string.IsNullOrEmpty(userDetail.Address))
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("请填写联系地址");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
 
-            if (u.Money < 1)
+            if (userDetail.Money < 1)
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("请填写正确的金额");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
             string cardId = cardsId.Text;
-            SendHttp.EasyGet(MyApiHelper.getGanHa + "?Phone=" + Uri.EscapeDataString(u.Phone) + "&ganha=" + Uri.EscapeDataString("确认投资信息：app：客户：" + u.Name +
-                             "；手机号：" + u.Phone + "；身份证号：" + u.IdCard + "；联系地址：" + u.Address + "投资金额：" +
-                             u.Money + "万"));
+            SendHttp.EasyGet(MyApiHelper.getGanHa + "?Phone=" + Uri.EscapeDataString(userDetail.Phone) + "&ganha=" + Uri.EscapeDataString("确认投资信息：app：客户：" + userDetail.Name +
+                             "；手机号：" + userDetail.Phone + "；身份证号：" + userDetail.IdCard + "；联系地址：" + userDetail.Address + "投资金额：" +
+                             userDetail.Money + "万"));
             var yaosu =
-                SendHttp.EasyGet(App.apiKey + "/Project/ErYaoSu?name=" + Uri.EscapeDataString(u.Name) + "&idNo=" + Uri.EscapeDataString(u.IdCard));
+                SendHttp.EasyGet(App.apiKey + "/Project/ErYaoSu?name=" + Uri.EscapeDataString(userDetail.Name) + "&idNo=" + Uri.EscapeDataString(userDetail.IdCard));
             if (yaosu != "1")
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert(yaosu);
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
             
             Newtonsoft.Json.Linq.JObject contact = new Newtonsoft.Json.Linq.JObject();
-            contact.Add("name", u.Name);
-            contact.Add("kh_email", u.Email);
-            contact.Add("kh_address", u.Address);
-            contact.Add("phone", u.Phone);
-            contact.Add("id_card", u.IdCard);
+            contact.Add("name", userDetail.Name);
+            contact.Add("kh_email", userDetail.Email);
+            contact.Add("kh_address", userDetail.Address);
+            contact.Add("phone", userDetail.Phone);
+            contact.Add("id_card", userDetail.IdCard);
             contact.Add("sign_type", 1);
-            contact.Add("my_money", u.Money * 10000);
+            contact.Add("my_money", userDetail.Money * 10000);
             contact.Add("pro_id", pid);
             contact.Add("is_app", 1);
             contact.Add("card_id", cardId);
@@ -183,36 +182,36 @@ namespace NORTAVEL.ViewXml.Project
                     App.apiKey + "/Project/Order_Start", null,contact.ToString(),dataType);
             if (!string.IsNullOrEmpty(reCreate))
             {
-                Newtonsoft.Json.Linq.JObject JArry = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(reCreate);
-                if (JArry["StatusCode"].ToString() == "0")
+                Newtonsoft.Json.Linq.JObject reply = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(reCreate);
+                if (reply["StatusCode"].ToString() == "0")
                 {
 
-                    that.IsEnabled = true;
-                    that.IsVisible = true;
-                    decimal mon = Convert.ToDecimal(u.Money*10000 - Convert.ToDouble(cardsMoney.Text));
+                    IsEnabled = true;
+                    IsVisible = true;
+                    decimal amount = Convert.ToDecimal(userDetail.Money*10000 - Convert.ToDouble(cardsMoney.Text));
                     IDictionary<string, string> dic =
                         JsonConvert.DeserializeObject<IDictionary<string, string>>(
-                            SendHttp.Get(MyApiHelper.getOrder + "?AppId=1&OrderId=" + JArry["Body"]["id"] + "&Subject=抢投项目&Body=星河资本在线项目款支付&TotalAmount=" + mon).Body.ToString());
-                    await Navigation.PushAsync(new ESignPage(JArry["Body"]["url"].ToString(), dic["orderString"].ToString())
+                            SendHttp.Get(MyApiHelper.getOrder + "?AppId=1&OrderId=" + reply["Body"]["id"] + "&Subject=抢投项目&Body=星河资本在线项目款支付&TotalAmount=" + amount).Body.ToString());
+                    await Navigation.PushAsync(new ESignPage(reply["Body"]["url"].ToString(), dic["orderString"].ToString())
                     {
-                        BindingContext = new { url = JArry["Body"]["url"].ToString(), order = dic["orderString"].ToString() }
+                        BindingContext = new { url = reply["Body"]["url"].ToString(), order = dic["orderString"].ToString() }
                     });
                     await PopupNavigation.Instance.PopAllAsync();
                 }
                 else
                 {
                     await PopupNavigation.Instance.PopAllAsync();
-                       alert(JArry["StatusMsg"].ToString());
-                        that.IsEnabled = true;
-                        that.IsVisible = true;
+                       alert(reply["StatusMsg"].ToString());
+                        IsEnabled = true;
+                        IsVisible = true;
                 }
             }
             else
             {
                 await PopupNavigation.Instance.PopAllAsync();
                 alert("网络链接失败");
-                that.IsEnabled = true;
-                that.IsVisible = true;
+                IsEnabled = true;
+                IsVisible = true;
                 return;
             }
         }

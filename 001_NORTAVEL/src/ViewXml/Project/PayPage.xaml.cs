@@ -28,9 +28,9 @@ namespace NORTAVEL.ViewXml.Project
             // Only this constructor subscribes to "Payed", so a page built without an order never
             // shows a wallet result. A payload without "resultStatus" makes the indexer throw.
             MessagingCenter.Subscribe<object, IDictionary<string, string>>(this, "Payed",
-                (sender, sArray) =>
+                (sender, result) =>
                 {
-                    if (sArray["resultStatus"] == "9000")
+                    if (result["resultStatus"] == "9000")
                     {
                         // The message can arrive off the UI thread, so each alert is posted to the
                         // main thread.
@@ -45,42 +45,42 @@ namespace NORTAVEL.ViewXml.Project
                             }
                         });
                     }
-                    else if (sArray["resultStatus"] == "8000")
+                    else if (result["resultStatus"] == "8000")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             await DisplayAlert("支付提醒", "正在处理中", "确定");
                         });
                     }
-                    else if (sArray["resultStatus"] == "4000")
+                    else if (result["resultStatus"] == "4000")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             await DisplayAlert("支付提醒", "订单支付失败", "确定");
                         });
                     }
-                    else if (sArray["resultStatus"] == "5000")
+                    else if (result["resultStatus"] == "5000")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             await DisplayAlert("支付提醒", "重复请求", "确定");
                         });
                     }
-                    else if (sArray["resultStatus"] == "6001")
+                    else if (result["resultStatus"] == "6001")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             await DisplayAlert("支付提醒", "用户中途取消", "确定");
                         });
                     }
-                    else if (sArray["resultStatus"] == "6002")
+                    else if (result["resultStatus"] == "6002")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {
                             await DisplayAlert("支付提醒", "网络链接错误", "确定");
                         });
                     }
-                    else if (sArray["resultStatus"] == "6004")
+                    else if (result["resultStatus"] == "6004")
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                         {

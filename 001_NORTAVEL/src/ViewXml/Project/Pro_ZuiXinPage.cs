@@ -26,11 +26,11 @@ namespace NORTAVEL.ViewXml.Project
             base.OnAppearing();
             // Runs on every appearance, so returning from a detail page refetches the list for
             // pid.
-            string _list = FormsLibrary.SendHttp.Get(FormsLibrary.MyApiHelper.getPro_NewList + "?id=" + pid.ToString(), null, null).Body.ToString();
+            string json = FormsLibrary.SendHttp.Get(FormsLibrary.MyApiHelper.getPro_NewList + "?id=" + pid.ToString(), null, null).Body.ToString();
             // Deserializes the raw body as a list of NewModel; an empty or "null" body yields
             // null, which leaves the ListView with no items.
-            List<Model.NewModel> _nlist = JsonConvert.DeserializeObject<List<Model.NewModel>>(_list);           
-            Hnewslist.ItemsSource = _nlist;
+            List<Model.NewModel> news = JsonConvert.DeserializeObject<List<Model.NewModel>>(json);           
+            Hnewslist.ItemsSource = news;
         }   
         
         private async void Hnewslist_ItemSelected(object sender, SelectedItemChangedEventArgs e)
