@@ -161,24 +161,19 @@ namespace NORTAVEL
             imgKey = MyApiHelper.getimgKey;
             apiKey = MyApiHelper.getapiKey;
             List<NewModel> newsmos = await Database.GetNewsAsync();
-            List<NewModel> newss = null;
-            if (newsmos != null)
-            {
-                newss = newsmos;
-            }
             var number = SendHttp.Get(MyApiHelper.getNewsCount, null, null);
             // An empty or small local store, under 150 news rows, gets a full download. Otherwise
             // only the gap is fetched: a server count of 180 against 170 local rows requests
             // top=10 and inserts them.
-            if (newss == null || newss.Count < 150)
+            if (newsmos == null || newsmos.Count < 150)
             {
                 var da = SendHttp.Get(MyApiHelper.getNews, null, null).Body.ToString();
                 List<NewModel> mainel = JsonConvert.DeserializeObject<List<NewModel>>(da);
                 await Database.SaveNewsAllAsync(mainel);
             }
-            else if (newss.Count != Convert.ToInt32(number.Body))
+            else if (newsmos.Count != Convert.ToInt32(number.Body))
             {
-                var result = Convert.ToInt32(number.Body) - newss.Count;
+                var result = Convert.ToInt32(number.Body) - newsmos.Count;
                 // When the local count exceeds the server count the difference is negative and
                 // nothing is fetched.
                 if (result > 0)

@@ -27,7 +27,7 @@ namespace NORTAVEL.ViewXml
                 // On iOS the root font size is 23 divided by Helper.flag, so the page scales with
                 // that value; if Helper.flag is 0 the result is infinity and the CSS size is
                 // invalid.
-                biggerSetSize = (Double)23 / Helper.flag;
+                biggerSetSize = 23 / Helper.flag;
             }
             else
             {

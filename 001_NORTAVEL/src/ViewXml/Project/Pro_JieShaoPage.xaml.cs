@@ -13,13 +13,12 @@ namespace NORTAVEL.ViewXml.Project
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
-			int flag = 23;
-			// Casting to double keeps the fraction; with Helper.flag at 2 the base size of 23
-			// gives 11.5px instead of 11.
-			double ss = (double)flag / Helper.flag;
+			int baseSize = 23;
+			// With Helper.flag at 2 the base size of 23 gives 11.5px.
+			double fontSize = baseSize / Helper.flag;
 			// The bound HTML is wrapped in a div so the scaled font size applies to all of its
 			// content.
-			myHtml.Html = "<div style='font-size:" + ss.ToString() + "px'>" + myHtml.Html + "</div>";
+			myHtml.Html = "<div style='font-size:" + fontSize.ToString() + "px'>" + myHtml.Html + "</div>";
 			// Source is assigned again after Html is rewritten so the view shows the wrapped
 			// content.
 			myWebView.Source = myHtml;
